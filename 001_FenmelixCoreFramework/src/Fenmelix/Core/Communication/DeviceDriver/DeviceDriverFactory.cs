@@ -1,0 +1,17 @@
+namespace Fenmelix.Core.Communication.DeviceDriver
+{
+    /// <summary>
+    /// Summary description for DriverFactory.
+    /// </summary>
+    public class DeviceDriverFactory
+    {
+        /// <summary>
+        /// Holds no state or members yet.
+        /// </summary>
+        public DeviceDriverFactory()
+        {
+        }
+
+
+    }
+}

@@ -1,0 +1,22 @@
+namespace Fenmelix.DotNet.LanguageServer.Framework.Entities
+{
+    /// <summary>
+    /// Status true means FileContent holds the whole file; false means it is empty.
+    /// </summary>
+    public class FileEntity
+    {
+        private string _strFileContent;
+        private bool _blnstatus;
+
+        public string FileContent
+        {
+            get { return _strFileContent; }
+            set { _strFileContent = value; }
+        }
+        public bool Status
+        {
+            get { return _blnstatus; }
+            set { _blnstatus = value; }
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using Microsoft.Win32;
+
+
+namespace Fenmelix.DotNet.LanguageServer.Framework.Util
+{
+    public class RegistryHelper
+    {
+        /// <summary>
+        /// Fenmelix registry value reader
+        /// </summary>
+        /// <param name="KeyName"> Local machine Key name  </param>
+        /// <param name="ValueName">value to be get.</param>
+        /// <returns>value in string</returns>
+        public static string GetRegistryValue(string KeyName, string ValueName)
+        {
+            string strValue = null;
+            try
+            {
+                RegistryKey LocalMachine = Registry.LocalMachine;
+                RegistryKey KeyNameString = LocalMachine.OpenSubKey(KeyName);
+                strValue = KeyNameString.GetValue(ValueName).ToString();
+            }
+            catch
+            {
+                strValue = null;
+            }
+            return strValue;
+        }
+
+        /// <summary>
+        /// Writes the value in to registry.
+        /// </summary>
+        /// <param name="KeyName">The key name.</param>
+        /// <param name="ValueName">Name of the value.</param>
+        /// <param name="strFilename">The STR filename.</param>
+        /// <returns></returns>
+        public static bool WriteRegistryValue(string ParentKeyName, string KeyName, string ValueName, string strFilename)
+        {
+            bool IsRegistryWritten = false;
+
+            try
+            {
+                // Opened writable; a missing parent key makes this null and the call returns
+                // false.
+                RegistryKey LocalMachine = Registry.LocalMachine.OpenSubKey(ParentKeyName, true);
+
+                // On the first call the key is only created and nothing is written, so the result
+                // is false; a second call is needed to store the value.
+                if (LocalMachine.OpenSubKey(KeyName) == null)
+                {
+                    LocalMachine.CreateSubKey(KeyName);
+                }
+                else
+                {
+                    RegistryKey KeyNameString = LocalMachine.OpenSubKey(KeyName, true);
+                    // The value named by strFilename is given the data in ValueName, the reverse
+                    // of what the parameter names suggest.
+                    KeyNameString.SetValue(strFilename, ValueName);
+                    IsRegistryWritten = true;
+                }
+            }
+            catch
+            {
+                IsRegistryWritten = false;
+            }
+            return IsRegistryWritten;
+        }
+    }
+}
