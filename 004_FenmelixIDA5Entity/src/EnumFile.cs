@@ -9,8 +9,8 @@ namespace Fenmelix.IDA5.Entity
         Rate = 1,
         VolumePressure = 2,
         Unit = 3,
-        Hours = 4,
-        Minutes = 5,
+        Hour = 4,
+        Minute = 5,
         Tolerance = 6
     }
     public enum TestType
@@ -57,7 +57,7 @@ namespace Fenmelix.IDA5.Entity
     }
     public enum UserOption
     {
-        SaveOnly = 1,
+        Save = 1,
         SaveAndSend = 2
     }
     public enum UserNoteOption

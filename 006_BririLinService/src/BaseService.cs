@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
-using Fenmelix.Core.Framework.Enumerators;
 using Fenmelix.Core.Framework.Entity;
 using Fenmelix.IDA5.Entity;
 using System.Diagnostics.Contracts;

@@ -207,7 +207,7 @@ namespace BririLin.Service
                     {
                         fileName = this.WriteRecord(record);
                     }
-                    else if (Option == RecordDownloadOption.COMBINE_ON)
+                    else if (Option == RecordDownloadOption.CombineAndDownload)
                     {
                         fileName = this.WriteCombinedRecord(record,strTempFilePath);
                     }

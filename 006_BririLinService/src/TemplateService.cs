@@ -436,9 +436,9 @@ namespace BririLin.Service
                 sw.Flush();
                 sw.Close();
 
-                // Only UserOption.OverWrite sends the edited template to the instrument. Any other
+                // Only UserOption.SaveAndSend sends the edited template to the instrument. Any other
                 // option just saves the file.
-                if (option == UserOption.OverWrite)
+                if (option == UserOption.SaveAndSend)
                 {
                     EventArgs args = null;
                     // The upload reads the file back from disk, so it must run after the stream

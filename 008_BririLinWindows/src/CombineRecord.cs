@@ -7,8 +7,6 @@ using Fenmelix.IDA5.Entity;
 using Fenmelix.Core.Framework.Exceptions;
 using Fenmelix.Core.Framework.Service;
 using Fenmelix.Core.Framework.Entity;
-using Fenmelix.Core.Framework.Windows.Grid;
-using Fenmelix.Core.Framework.EntityCollections;
 using Fenmelix.Core.Framework.Util;
 using Microsoft.Reporting.WinForms;
 using BririLin.Service;

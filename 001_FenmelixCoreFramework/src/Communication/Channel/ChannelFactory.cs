@@ -15,8 +15,8 @@ namespace Fenmelix.Core.Framework.Communication.Channel
         /// Not read or written by any shown member.
         /// </summary>
         private static Hashtable _channelList = new Hashtable();
-        private const string _COMMUNICATION_BUILD_ASSEMBLY = "Ansur.IDA5.Communication.dll";
-        private const string _SERIAL_CHANNEL = "Ansur.IDA5.Communication.Channel.SerialChannel";
+        private const string _COMMUNICATION_BUILD_ASSEMBLY = "Fenmelix.IDA5.Communication.dll";
+        private const string _SERIAL_CHANNEL = "Fenmelix.IDA5.Communication.Channel.SerialChannel";
 
         /// <summary>
         /// Always loads the serial channel class, whatever the device type, passing the entity to
@@ -42,7 +42,7 @@ namespace Fenmelix.Core.Framework.Communication.Channel
                 // assembly.
                 if (!IsCurrentlyExecutingAssembly(assemblyName))
                 {
-                    classType = Assembly.LoadFrom(AppDomain.CurrentDomain.BaseDirectory + assemblyName).GetType(className);
+                    classType = Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, assemblyName)).GetType(className);
                 }
                 else
                 {
