@@ -60,6 +60,7 @@ namespace BririLin.Service
 
                             device.Name = string.Format("IDA-5 SN#{0}", device.SerialNumber);
                             device.ComPort = port;
+                            ((SerialChannelEntity)device.Channel).PortName = port;
 
                             deviceList.Add(device);
 

@@ -177,7 +177,11 @@ namespace Fenmelix.IDA5.Communication.Channel
 
         private void DisposeBufferData()
         {
-            SerialCommunicationPort.ReadExisting();
+            // Mono's ReadExisting waits for the read timeout when nothing is left to read.
+            if (SerialCommunicationPort.BytesToRead > 0)
+            {
+                SerialCommunicationPort.ReadExisting();
+            }
         }
 
         /// <summary>
