@@ -277,6 +277,12 @@ namespace AnsurCore {
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void SendEvent([In][Out][MarshalAs(UnmanagedType.BStr)] ref string sEventName, [In][Out] ref object[] vEventData);
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		[SpecialName]
+		public virtual extern void add_ReceivedEvent(__CCallBack_ReceivedEventEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		[SpecialName]
+		public virtual extern void remove_ReceivedEvent(__CCallBack_ReceivedEventEventHandler handler);
 	}
 
 	/// <summary>
