@@ -147,8 +147,8 @@ namespace BririLin.Service
             try
             {
                 string raw = record.RawRecord;
-                string filename = string.Format(" {0}{1}.{2}", Fenmelix.IDA5.Framework.Constant.Constants.GetIDA5FilePath(), record.LocalFileName, FileExtension.Record);
-                FileStream outStream = File.OpenWrite(filename);
+                string filename = string.Format("{0}{1}.{2}", Fenmelix.IDA5.Framework.Constant.Constants.GetIDA5FilePath(), record.LocalFileName, FileExtension.Record);
+                FileStream outStream = File.Create(filename);
                 this.WriteByte(outStream, record.RawRecord);
                 fileName = filename;
             }

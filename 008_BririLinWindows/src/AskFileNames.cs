@@ -350,7 +350,7 @@ namespace BririLin.Windows
             {
                 string localFileName = templateEntity.LocalFileName;
                 //We need to prefix the folder path
-                string path = RegistryHelper.GetRegistryValue(string.Format(@"{0}\{1}", @"Software\Vendorsoft\Fenmelix", "IDA5"), "TemplatePath");
+                string path = RegistryHelper.GetRegistryValue(Constants.RegistryInfo.RegistryParentKey, Constants.IDA5ExecutionInfo.TemplateDownloadPath);
                 path = string.Format(@"{0}\{1}.{2}", path, localFileName, FileExtension.Template);
                 if (File.Exists(path))
                 {

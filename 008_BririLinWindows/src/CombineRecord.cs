@@ -120,7 +120,7 @@ namespace BririLin.Windows
 		/// Reads the records, asks before printing defective ones, fills in translated labels and
 		/// shows the report.
 		/// </summary>
-		private void DisplayPreview()
+		internal void DisplayPreview()
 		{
 			try
 			{

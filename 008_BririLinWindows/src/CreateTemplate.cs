@@ -772,7 +772,7 @@ namespace BririLin.Windows {
                         // The file is named after the template name with the
                         // FileExtension.Template extension. Example: folder F and name Pump1 give
                         // F\Pump1 followed by that extension.
-                        string strsubdir = RegistryHelper.GetRegistryValue(string.Format("{0}\\{1}", "Software\\Fluke\\Fenmelix", "IDA5"), "TemplatePath");
+                        string strsubdir = RegistryHelper.GetRegistryValue(Fenmelix.IDA5.Framework.Constant.Constants.RegistryInfo.RegistryParentKey, Fenmelix.IDA5.Framework.Constant.Constants.IDA5ExecutionInfo.TemplateDownloadPath);
                         ModifyTemplatePath = string.Format("{0}\\{1}.{2}", strsubdir, templateEntity.Name, FileExtension.Template);
                     }
                     // Defaults to Yes, so a new file and Modify mode save without asking. Only Add
