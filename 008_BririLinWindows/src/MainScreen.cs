@@ -139,6 +139,17 @@ namespace BririLin.Windows
             return SelectedDevice;
         }
 
+        /// <summary>
+        /// Shows the file-names window and gives its Status. The window ends by hiding itself,
+        /// after which Mono leaves this window disabled, so it is enabled again here.
+        /// </summary>
+        private DialogResult AskFileNamesStatus(AskFileNames askFileNames)
+        {
+            askFileNames.ShowDialog(this);
+            this.Enabled = true;
+            return askFileNames.Status;
+        }
+
         private static List<int> CheckedRows(DataGridView grid)
         {
             List<int> rows = new List<int>();
@@ -325,8 +336,7 @@ namespace BririLin.Windows
             {
                 askFileNames.OperationFileMode = OperationFileMode.Record;
                 askFileNames.RecordNamesList = records;
-                askFileNames.ShowDialog(this);
-                if (askFileNames.Status != DialogResult.OK)
+                if (AskFileNamesStatus(askFileNames) != DialogResult.OK)
                 {
                     return;
                 }
@@ -600,8 +610,7 @@ namespace BririLin.Windows
             {
                 askFileNames.OperationFileMode = OperationFileMode.Template;
                 askFileNames.TemplateNameList = templates;
-                askFileNames.ShowDialog(this);
-                if (askFileNames.Status != DialogResult.OK)
+                if (AskFileNamesStatus(askFileNames) != DialogResult.OK)
                 {
                     return;
                 }

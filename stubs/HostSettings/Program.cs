@@ -24,7 +24,7 @@ namespace HostSettings
                 }
                 if (host.GetValue(Constants.IDA5ExecutionInfo.TemplateDownloadPath) == null)
                 {
-                    host.SetValue(Constants.IDA5ExecutionInfo.TemplateDownloadPath, Constants.GetIDA5FilePath());
+                    host.SetValue(Constants.IDA5ExecutionInfo.TemplateDownloadPath, Constants.GetIDA5FilePath().Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 }
             }
         }
