@@ -21,6 +21,19 @@ namespace BririLin.Tests
             return folder;
         }
 
+        /// <summary>
+        /// A folder of the checkout, found upwards from the test binaries.
+        /// </summary>
+        public static string RepositoryPath(params string[] parts)
+        {
+            DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(folder.FullName, "stubs")))
+            {
+                folder = folder.Parent;
+            }
+            return Path.Combine(folder.FullName, Path.Combine(parts));
+        }
+
         public static void SetLanguage(string languageFolder, string language)
         {
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Constants.Multilingual.RegistryParentKey))

@@ -71,6 +71,7 @@ namespace BririLin.Windows
         {
             InitializeComponent();
             TemplateService.Instance.UploadToDevice += new TemplateService.UploadTemplateToDeviceHandler(Instance_UploadToDevice);
+            this.FormClosed += (sender, e) => TemplateService.Instance.UploadToDevice -= new TemplateService.UploadTemplateToDeviceHandler(Instance_UploadToDevice);
         }
 
         #region Common

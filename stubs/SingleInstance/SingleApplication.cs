@@ -23,7 +23,7 @@ namespace SingleInstance
                 try
                 {
                     Process other = Process.GetProcessById(pid);
-                    if (!other.HasExited && other.ProcessName == current.ProcessName)
+                    if (!other.HasExited)
                     {
                         return false;
                     }
