@@ -316,6 +316,33 @@ namespace BririLin.Windows
             return records;
         }
 
+        /// <summary>
+        /// File n of m from the analyser, for the status window.
+        /// </summary>
+        private static DownloadStatusEntity Progress(int index, int count, DeviceEntity device)
+        {
+            DownloadStatusEntity status = new DownloadStatusEntity();
+            status.CurrentDownloadingFile = index + 1;
+            status.TotalNumberOfFiles = count;
+            status.DeviceSerailNumber = device.SerialNumber;
+            return status;
+        }
+
+        /// <summary>
+        /// Runs a download for each record, reporting "n of m" before each.
+        /// </summary>
+        private void ForEachRecord(DeviceEntity device, EntityList<RecordEntity> records, Action<int> download)
+        {
+            for (int index = 0; index < records.Count; index++)
+            {
+                if (RecordFileDownloading != null)
+                {
+                    RecordFileDownloading(this, Progress(index, records.Count, device));
+                }
+                download(index);
+            }
+        }
+
         private void chkSelectAllRecords_CheckedChanged(object sender, EventArgs e)
         {
             CheckAll(grdRecords, chkSelectAllRecords.Checked);
@@ -345,12 +372,8 @@ namespace BririLin.Windows
             List<string> failed = new List<string>();
             RunWithStatus(string.Format(Translate(Messages.DOWLOADING_RECORD), device.Name), false, () =>
             {
-                for (int index = 0; index < records.Count; index++)
+                ForEachRecord(device, records, index =>
                 {
-                    if (RecordFileDownloading != null)
-                    {
-                        RecordFileDownloading(this, new DownloadStatusEntity { CurrentDownloadingFile = index + 1, TotalNumberOfFiles = records.Count, DeviceSerailNumber = device.SerialNumber });
-                    }
                     try
                     {
                         RecordService.Instance.DownloadRecord(device, records[index], RecordDownloadOption.Download, null);
@@ -359,7 +382,7 @@ namespace BririLin.Windows
                     {
                         failed.Add(records[index].LocalFileName);
                     }
-                }
+                });
             });
             if (failed.Count < records.Count)
             {
@@ -416,15 +439,11 @@ namespace BririLin.Windows
             string strTempFile = Path.Combine(Path.GetTempPath(), string.Format("{0}.{1}", Guid.NewGuid().ToString("N"), FileExtension.Record));
             bool blnDownloaded = RunWithStatus(string.Format(Translate(Messages.DOWLOADING_RECORD), device.Name), false, () =>
             {
-                for (int index = 0; index < records.Count; index++)
+                ForEachRecord(device, records, index =>
                 {
-                    if (RecordFileDownloading != null)
-                    {
-                        RecordFileDownloading(this, new DownloadStatusEntity { CurrentDownloadingFile = index + 1, TotalNumberOfFiles = records.Count, DeviceSerailNumber = device.SerialNumber });
-                    }
                     records[index].CombinedOn = strCombinedOn;
                     RecordService.Instance.DownloadRecord(device, records[index], RecordDownloadOption.CombineAndDownload, strTempFile);
-                }
+                });
             });
             if (blnDownloaded)
             {
@@ -453,15 +472,11 @@ namespace BririLin.Windows
             EntityList<LookupEntity> files = new EntityList<LookupEntity>();
             if (RunWithStatus(string.Format(Translate(Messages.DOWLOADING_RECORD), device.Name), false, () =>
             {
-                for (int index = 0; index < records.Count; index++)
+                ForEachRecord(device, records, index =>
                 {
-                    if (RecordFileDownloading != null)
-                    {
-                        RecordFileDownloading(this, new DownloadStatusEntity { CurrentDownloadingFile = index + 1, TotalNumberOfFiles = records.Count, DeviceSerailNumber = device.SerialNumber });
-                    }
                     records[index].LocalFileName = string.Format("~print_{0}_{1}", records[index].Id, Guid.NewGuid().ToString("N"));
                     files.Add(new LookupEntity(index + 1, RecordService.Instance.DownloadRecord(device, records[index], RecordDownloadOption.Download, null)));
-                }
+                });
             }))
             {
                 PreviewRecords(files);
@@ -623,7 +638,7 @@ namespace BririLin.Windows
                 {
                     if (TemplateFileDownloading != null)
                     {
-                        TemplateFileDownloading(this, new DownloadStatusEntity { CurrentDownloadingFile = index + 1, TotalNumberOfFiles = templates.Count, DeviceSerailNumber = device.SerialNumber });
+                        TemplateFileDownloading(this, Progress(index, templates.Count, device));
                     }
                     TemplateService.Instance.DownloadTemplate(device, templates[index], strFolder);
                 }
@@ -728,7 +743,7 @@ namespace BririLin.Windows
                 {
                     if (TemplateFileUploading != null)
                     {
-                        TemplateFileUploading(this, new DownloadStatusEntity { CurrentDownloadingFile = index + 1, TotalNumberOfFiles = files.Count, DeviceSerailNumber = device.SerialNumber });
+                        TemplateFileUploading(this, Progress(index, files.Count, device));
                     }
                     TemplateService.Instance.UploadTemplate(device, files[index]);
                 }
