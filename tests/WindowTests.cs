@@ -216,6 +216,10 @@ namespace BririLin.Tests
             TemplateEntity template = new TemplateEntity { Name = "Saved", Comment = "from PC" };
             template.Steps.Add(new TemplateStepEntity(1) { Type = "Flow", Rate = 50, VolumePressure = 20, Unit = "ml/hr", Minute = 10, Tolerance = "10" });
             template.Steps.Add(new TemplateStepEntity(2) { Type = "Occl", Rate = 25, VolumePressure = 300, Unit = "mmHg", Hour = 1, Tolerance = "5" });
+            for (int step = 3; step <= 6; step++)
+            {
+                template.Steps.Add(new TemplateStepEntity(step) { Type = "Flow", Rate = step, VolumePressure = 1, Unit = "ml/hr", Minute = 1, Tolerance = "1" });
+            }
             string file = Path.Combine(TestSetup.NewFolder(), "Saved." + FileExtension.Template);
             int uploaded = 0;
             TemplateService.UploadTemplateToDeviceHandler handler = (sender, e) => uploaded++;
@@ -230,15 +234,16 @@ namespace BririLin.Tests
             }
             Assert.Equal(1, uploaded);
             Func<TemplateEntity, IEnumerable<string>> steps = t => t.Steps.Select(s => string.Join(":", s.Type, s.Rate, s.VolumePressure, s.Hour, s.Minute, s.Tolerance));
-            Assert.Equal(new[] { "FLOW:50:20:0:10:10", "OCCL:25:300:1:0:5" }, steps(TemplateService.Instance.ReadFromFile(file)));
+            string[] sent = { "FLOW:50:20:0:10:10", "OCCL:25:300:1:0:5", "FLOW:3:1:0:1:1", "FLOW:4:1:0:1:1", "FLOW:5:1:0:1:1", "FLOW:6:1:0:1:1" };
+            Assert.Equal(sent, steps(TemplateService.Instance.ReadFromFile(file)));
 
             EntityList<TemplateEntity> onDevice = TemplateService.Instance.GetTemplateList(device);
             Assert.Equal("Saved", onDevice.Last().Name);
             onDevice.Last().LocalFileName = "back";
             TemplateService.Instance.DownloadTemplate(device, onDevice.Last(), Path.GetDirectoryName(file));
             TemplateEntity back = TemplateService.Instance.ReadFromFile(Path.Combine(Path.GetDirectoryName(file), "back." + FileExtension.Template));
-            Assert.Equal(new[] { "FLOW:50:20:0:10:10", "OCCL:25:300:1:0:5" }, steps(back));
-            Assert.Equal(new[] { "ML", "MMHG" }, back.Steps.Select(s => s.Unit));
+            Assert.Equal(sent, steps(back));
+            Assert.Equal(new[] { "ML", "MMHG" }, back.Steps.Take(2).Select(s => s.Unit));
             Device.Restart();
         }
 

@@ -250,7 +250,7 @@ namespace BririLin.Service
                 template.Name = System.IO.Path.GetFileNameWithoutExtension(strUploadTemplateName);
                 template.Comment = arrFirstLine[4];
                 //arrLines.Length includes first line so subtratcting 1 from it
-                if (arrLines.Length < 7)
+                if (arrLines.Length <= 7)
                 {
                     for (int index = 1; index <= arrLines.Length - 1; index++)
                     {
