@@ -29,9 +29,19 @@ namespace BririLin.Tests
         /// </summary>
         public static void Restart()
         {
-            using (Process restart = Process.Start(new ProcessStartInfo("bash", "-c \"$DEVICE_RESTART\"") { UseShellExecute = false }))
+            Run("DEVICE_RESTART");
+        }
+
+        public static void Stop()
+        {
+            Run("DEVICE_STOP");
+        }
+
+        private static void Run(string command)
+        {
+            using (Process process = Process.Start(new ProcessStartInfo("bash", "-c \"$" + command + "\"") { UseShellExecute = false }))
             {
-                restart.WaitForExit();
+                process.WaitForExit();
             }
         }
 
@@ -51,14 +61,14 @@ namespace BririLin.Tests
             Assert.Equal("IDA-5 SN#12345", device.Name);
             Assert.Equal(Device.Port, device.ComPort);
 
-            File.Move(Device.Port, "/dev/device-unplugged");
+            Device.Stop();
             try
             {
                 Assert.Empty(RecordService.Instance.GetConnectedDevices());
             }
             finally
             {
-                File.Move("/dev/device-unplugged", Device.Port);
+                Device.Restart();
             }
         }
     }
