@@ -100,6 +100,23 @@ namespace BririLin.Windows
         }
 
         /// <summary>
+        /// Runs a job; its error is shown translated and gives false.
+        /// </summary>
+        private static bool Run(Action job)
+        {
+            try
+            {
+                job();
+                return true;
+            }
+            catch (BaseException ex)
+            {
+                ShowMessage(Translate(ex.Message), MessageBoxIcon.Exclamation);
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Runs a device job with the status window showing the message; the window follows the
         /// progress events while the job runs. Errors are shown translated and give false.
         /// </summary>
@@ -112,13 +129,7 @@ namespace BririLin.Windows
             Application.DoEvents();
             try
             {
-                job();
-                return true;
-            }
-            catch (BaseException ex)
-            {
-                ShowMessage(Translate(ex.Message), MessageBoxIcon.Exclamation);
-                return false;
+                return Run(job);
             }
             finally
             {
@@ -707,17 +718,9 @@ namespace BririLin.Windows
             {
                 return;
             }
-            try
+            if (Run(() => files.ForEach(TemplateService.Instance.DeleteTemplate)))
             {
-                foreach (string strFile in files)
-                {
-                    TemplateService.Instance.DeleteTemplate(strFile);
-                }
                 ShowMessage(Translate(Messages.TEMPLATE_DELETED), MessageBoxIcon.Information);
-            }
-            catch (BaseException ex)
-            {
-                ShowMessage(Translate(ex.Message), MessageBoxIcon.Exclamation);
             }
             LoadPcTemplates();
         }
@@ -832,14 +835,9 @@ namespace BririLin.Windows
             }
             UserNoteEntity userNote = new UserNoteEntity();
             userNote.Path = string.Format("{0}UserNote_{1}.{2}", Constants.GetIDA5FilePath(), DateTime.Now.ToString("dd_MM_yyyy_HH_mm_ss"), FileExtension.UserNote);
-            try
+            if (Run(() => ShowUserNote(UserNoteService.Instance.DownloadUserNote(device, userNote))))
             {
-                ShowUserNote(UserNoteService.Instance.DownloadUserNote(device, userNote));
                 ShowMessage(string.Format(Translate(Messages.GETUSERNOTE_SUCESS_MSG), userNote.Path), MessageBoxIcon.Information);
-            }
-            catch (BaseException ex)
-            {
-                ShowMessage(Translate(ex.Message), MessageBoxIcon.Exclamation);
             }
         }
 
@@ -853,14 +851,9 @@ namespace BririLin.Windows
             {
                 return;
             }
-            try
+            if (Run(() => UserNoteService.Instance.UploadUserNote(device, _userNote.Path)))
             {
-                UserNoteService.Instance.UploadUserNote(device, _userNote.Path);
                 ShowMessage(string.Format(Translate(Messages.SENDUSERNOTE_SUCESS_MSG), device.Name), MessageBoxIcon.Information);
-            }
-            catch (BaseException ex)
-            {
-                ShowMessage(Translate(ex.Message), MessageBoxIcon.Exclamation);
             }
         }
 
@@ -877,15 +870,11 @@ namespace BririLin.Windows
                 dialog.InitialDirectory = Constants.GetIDA5FilePath();
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    try
+                    UserNoteEntity userNote = null;
+                    if (Run(() => userNote = UserNoteService.Instance.ReadUserNote(dialog.FileName)))
                     {
-                        UserNoteEntity userNote = UserNoteService.Instance.ReadUserNote(dialog.FileName);
                         userNote.Path = dialog.FileName;
                         ShowUserNote(userNote);
-                    }
-                    catch (BaseException ex)
-                    {
-                        ShowMessage(Translate(ex.Message), MessageBoxIcon.Exclamation);
                     }
                 }
             }
@@ -930,21 +919,16 @@ namespace BririLin.Windows
                     strPath = dialog.FileName;
                 }
             }
-            try
+            if (!Run(() => UserNoteService.Instance.WriteToFile(strPath, txtUserNote.Text)))
             {
-                UserNoteService.Instance.WriteToFile(strPath, txtUserNote.Text);
-                bool blnNewFile = strPath != _userNote.Path;
-                _userNote.Path = strPath;
-                _userNote.UserNoteContents = txtUserNote.Text;
-                lblUserNoteFile.Text = strPath;
-                ShowMessage(blnNewFile ? string.Format(Translate(Messages.USERNOTESAVED_MSG), strPath) : Translate(Messages.USERNOTEUPDATE_MSG), MessageBoxIcon.Information);
-                return true;
-            }
-            catch (BaseException ex)
-            {
-                ShowMessage(Translate(ex.Message), MessageBoxIcon.Exclamation);
                 return false;
             }
+            bool blnNewFile = strPath != _userNote.Path;
+            _userNote.Path = strPath;
+            _userNote.UserNoteContents = txtUserNote.Text;
+            lblUserNoteFile.Text = strPath;
+            ShowMessage(blnNewFile ? string.Format(Translate(Messages.USERNOTESAVED_MSG), strPath) : Translate(Messages.USERNOTEUPDATE_MSG), MessageBoxIcon.Information);
+            return true;
         }
 
         #endregion

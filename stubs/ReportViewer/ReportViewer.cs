@@ -94,7 +94,6 @@ namespace Microsoft.Reporting.WinForms
 
     public class ReportViewer : UserControl
     {
-        private static readonly XNamespace None = XNamespace.None;
         private readonly LocalReport _localReport = new LocalReport();
         private readonly FlowLayoutPanel _pages = new FlowLayoutPanel();
 

@@ -85,21 +85,22 @@ namespace Fenmelix.DotNet.LanguageServer.Framework.LanguageServer
                 throw new FrameWorkException(ErrorCode.SelectedLanguageFileNotFound, strFilePath);
             }
 
-            string[] lines = file.FileContent.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
-            foreach (string line in lines)
+            List<Match> matches = new List<Match>();
+            foreach (string line in file.FileContent.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                if (!IdPattern.IsMatch(line))
+                Match match = IdPattern.Match(line);
+                if (!match.Success)
                 {
                     throw new FrameWorkException(ErrorCode.InvalidFile, strFilePath);
                 }
+                matches.Add(match);
             }
 
             Dictionary<string, string> translations = new Dictionary<string, string>();
             try
             {
-                foreach (string line in lines)
+                foreach (Match match in matches)
                 {
-                    Match match = IdPattern.Match(line);
                     translations.Add(match.Groups[1].Value, match.Groups[2].Value.Replace(@"\n", "\n"));
                 }
             }
