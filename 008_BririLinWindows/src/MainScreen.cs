@@ -366,7 +366,7 @@ namespace BririLin.Windows
         private void btnGetRecords_Click(object sender, EventArgs e)
         {
             EntityList<RecordEntity> records = CheckedRecords();
-            DeviceEntity device = SelectedDevice;
+            DeviceEntity device = records == null ? null : RequireDevice();
             if (records == null || device == null)
             {
                 return;
@@ -411,7 +411,7 @@ namespace BririLin.Windows
         private void btnDeleteRecords_Click(object sender, EventArgs e)
         {
             EntityList<RecordEntity> records = CheckedRecords();
-            DeviceEntity device = SelectedDevice;
+            DeviceEntity device = records == null ? null : RequireDevice();
             if (records == null || device == null || !Confirm(string.Format(Translate(Messages.DELETE_RECORD), device.Name)))
             {
                 return;
@@ -441,7 +441,7 @@ namespace BririLin.Windows
         private void btnCombine_Click(object sender, EventArgs e)
         {
             EntityList<RecordEntity> records = CheckedRecords();
-            DeviceEntity device = SelectedDevice;
+            DeviceEntity device = records == null ? null : RequireDevice();
             if (records == null || device == null)
             {
                 return;
@@ -475,7 +475,7 @@ namespace BririLin.Windows
         private void btnPrintRecords_Click(object sender, EventArgs e)
         {
             EntityList<RecordEntity> records = CheckedRecords();
-            DeviceEntity device = SelectedDevice;
+            DeviceEntity device = records == null ? null : RequireDevice();
             if (records == null || device == null)
             {
                 return;
@@ -627,10 +627,14 @@ namespace BririLin.Windows
             {
                 templates.Add(_deviceTemplates[row]);
             }
-            DeviceEntity device = SelectedDevice;
             if (templates.Count == 0)
             {
                 ShowMessage(Translate(Messages.SELECT_TEMPLATE), MessageBoxIcon.Information);
+                return;
+            }
+            DeviceEntity device = RequireDevice();
+            if (device == null)
+            {
                 return;
             }
             using (AskFileNames askFileNames = new AskFileNames())
