@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using BririLin.Service;
+using Fenmelix.Core.Framework.Communication.Channel;
 using Fenmelix.Core.Framework.Entity;
 using Fenmelix.IDA5.Entity;
 using Fenmelix.IDA5.Framework.Constant;
@@ -69,6 +70,24 @@ namespace BririLin.Tests
             finally
             {
                 Device.Restart();
+            }
+        }
+    }
+
+    public class SerialChannelTests
+    {
+        [Fact]
+        public void ConnectOnAnOpenPortLeavesItOpen()
+        {
+            IChannel channel = ChannelFactory.GetChannel(Device.Connected());
+            try
+            {
+                Assert.True(channel.Connect());
+                Assert.True(channel.Connect());
+            }
+            finally
+            {
+                channel.Disconnect();
             }
         }
     }

@@ -22,10 +22,66 @@ namespace BririLin.Tests
             Assert.Equal("b", list[new LookupEntity(2, null)].Name);
 
             Assert.True(list.Remove(new LookupEntity(1, "other instance")));
+            Assert.False(list.Remove(new LookupEntity(9, "not in the list")));
             Assert.Single(list);
             Assert.False(list.ContainsEntityId(1));
             list.Add(new LookupEntity(1, "again"));
             Assert.Equal(2, list.Count);
+        }
+
+        [Fact]
+        public void RangesWithARepeatedIdAndReplacedItemsKeepTheIdsInStep()
+        {
+            EntityList<LookupEntity> list = new EntityList<LookupEntity>();
+            list.Add(new LookupEntity(1, "a"));
+            LookupEntity[] repeated = { new LookupEntity(2, "b"), new LookupEntity(2, "c") };
+            Assert.Throws<ArgumentException>(() => list.AddRange(repeated));
+            Assert.Throws<ArgumentException>(() => list.InsertRange(0, repeated));
+            Assert.Single(list);
+            Assert.False(list.ContainsEntityId(2));
+
+            list[0] = new LookupEntity(3, "replaced");
+            Assert.False(list.ContainsEntityId(1));
+            list.Add(new LookupEntity(1, "again"));
+            Assert.Equal(2, list.Count);
+        }
+    }
+
+    public class TextHelperTests
+    {
+        [Fact]
+        public void AnEmptyPatternOccursNowhere()
+        {
+            Assert.Equal(0, Fenmelix.Core.Framework.Util.StringHelper.CountStringOccurrences("H1,a H1,b", string.Empty));
+        }
+
+        [Fact]
+        public void AHeaderFieldWithNoneAfterItRunsToTheLineEnd()
+        {
+            Assert.Equal("12345,5.0.0", Fenmelix.IDA5.Framework.Util.IDA5StringHelper.ParseRecordHeaderValue("H1,12345,5.0.0\r\nD1,", "H1,", "H2,"));
+        }
+    }
+
+    public class RegistryHelperTests
+    {
+        [Fact]
+        public void AValueIsWrittenUnderAKeyThatWasMissing()
+        {
+            string parent = Fenmelix.IDA5.Framework.Constant.Constants.RegistryInfo.RegistryParentKey;
+            string key = "Test" + Guid.NewGuid().ToString("N");
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(parent).Close();
+            try
+            {
+                Assert.True(Fenmelix.Core.Framework.Util.RegistryHelper.WriteRegistryValue(parent, key, "C:\\Templates", "TemplatePath"));
+                Assert.Equal("C:\\Templates", Fenmelix.Core.Framework.Util.RegistryHelper.GetRegistryValue(parent + "\\" + key, "TemplatePath"));
+            }
+            finally
+            {
+                using (Microsoft.Win32.RegistryKey parentKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(parent, true))
+                {
+                    parentKey.DeleteSubKeyTree(key, false);
+                }
+            }
         }
     }
 

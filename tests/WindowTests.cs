@@ -110,7 +110,7 @@ namespace BririLin.Tests
             foreach (RecordEntity record in records.Take(2))
             {
                 record.CombinedOn = "Control Number";
-                RecordService.Instance.DownloadRecord(device, record, RecordDownloadOption.CombineAndDownload, file);
+                Assert.Equal(file, RecordService.Instance.DownloadRecord(device, record, RecordDownloadOption.CombineAndDownload, file));
             }
 
             Assert.StartsWith("COMBINED_ON,Control Number,CN-1001", File.ReadAllText(file));
@@ -148,6 +148,21 @@ namespace BririLin.Tests
             Assert.Equal(1.0111, pca.AvgBolusPerSecondaryVolume, 4);
             Assert.Equal(20, pca.AvgBolusPerSecondaryDuration, 6);
             Assert.Equal(1.0111 / (20 / 3600.0), pca.AvgBolusPerSecondaryFlowRate, 3);
+        }
+
+        [Fact]
+        public void AFileThatFailsFirstIsReportedAndTheOthersAreRead()
+        {
+            string folder = TestSetup.NewFolder();
+            string bad = Path.Combine(folder, "bad.idar");
+            string good = Path.Combine(folder, "good.idar");
+            File.WriteAllText(bad, "H1,not a record");
+            File.WriteAllText(good, StandInRecord(1));
+
+            RecordTestEntity test = Read(bad, good).Single();
+            Assert.Equal("CN-1001", test.ControlNumber);
+            Assert.Equal("'bad'" + Environment.NewLine, test.FailedDownloadingRecord);
+            Assert.Equal("0*", test.FailedRecordIndex);
         }
 
         [Fact]
@@ -203,6 +218,22 @@ namespace BririLin.Tests
                 viewer.RefreshReport();
             }
             Assert.Equal(new[] { "Flow:13", "Occlusion:13", "PCA:13" }, found);
+        }
+    }
+
+    public class StatusWindowTests
+    {
+        [Fact]
+        public void AClosedStatusWindowLeavesNoHandlersOnTheSharedEvents()
+        {
+            System.Reflection.FieldInfo field = typeof(MainScreen).GetField("RecordFileDownloading", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            object before = field.GetValue(null);
+            using (StatusWindow status = new StatusWindow())
+            {
+                status.Show();
+                status.Close();
+            }
+            Assert.Equal(before, field.GetValue(null));
         }
     }
 
@@ -358,7 +389,7 @@ namespace BririLin.Tests
         }
 
         [Fact]
-        public void AGotNoteSplitsAtCommasAndDropsPiecesHoldingUN()
+        public void AGotNoteSplitsAtCommasAndDropsOnlyTheUNMarkers()
         {
             DeviceEntity device = Device.Connected();
             string folder = TestSetup.NewFolder();
@@ -368,7 +399,7 @@ namespace BririLin.Tests
 
             UserNoteEntity note = new UserNoteEntity { Path = Path.Combine(folder, "got." + FileExtension.UserNote) };
             UserNoteService.Instance.DownloadUserNote(device, note);
-            Assert.Equal(new[] { "Call biomed", " ext 4711", "Done" }, File.ReadAllLines(note.Path));
+            Assert.Equal(new[] { "Call biomed", " ext 4711", "RUN 2 first", "Done" }, File.ReadAllLines(note.Path));
             Device.Restart();
         }
     }

@@ -303,6 +303,7 @@ namespace BririLin.Service
                     strmWriter.Flush();
                     strmWriter.Close();
                 }
+                fileName = strTempFileName;
             }
             catch (IOException ex)
             {
@@ -424,10 +425,13 @@ namespace BririLin.Service
                         }
                         catch (Exception ex)
                         {
-                            // Failure details are stored on the first test in the list. Tests a
-                            // file added before it failed stay in the list, because the parsers
-                            // add to it in place.
-                            recordTests[0].FailedReason = ex.Message;
+                            // Failure details are stored on the first test in the list, once
+                            // there is one. Tests a file added before it failed stay in the list,
+                            // because the parsers add to it in place.
+                            if (recordTests.Count > 0)
+                            {
+                                recordTests[0].FailedReason = ex.Message;
+                            }
                             FailedDownloadingRecord.Append("'" + Path.GetFileNameWithoutExtension(files[recordIndex].Name) + "'");
                             FailedDownloadingRecord.Append(Environment.NewLine);
                             // Failed file indexes are joined with '*', for example "0*2*".
@@ -491,6 +495,7 @@ namespace BririLin.Service
                 this.InstantFlowRate = new List<double>();
                 this.dblarrTime = new List<double>();
                 this.dblarrVolume = new List<double>();
+                this.AvgFlow = new List<double>();
 
 
                 bool bubbleflag = false;
@@ -744,12 +749,10 @@ namespace BririLin.Service
                     test.TotalTime = test.TotalTime * 3600.00 * 1000.00;
                     test.PSIPeakPressure = test.MMHGPeakPressure * 0.019336774700;
                     test.KPAPeakPressure = test.MMHGPeakPressure / 7.5;
-                    test.FormattedTotalTime = TimeSpan.FromMilliseconds(test.TotalTime).ToString();
-                    // TimeSpan text is hh:mm:ss.fffffff, and splitting on the dot drops the
-                    // fraction. For example, 3,725,500 ms gives "01:02:05".
-                    test.FormattedTotalTime = test.FormattedTotalTime.Split(new char[] { '.' })[0];
-                    test.FormattedPeakTime = TimeSpan.FromMilliseconds(test.PeakTime).ToString();
-                    test.FormattedPeakTime = test.FormattedPeakTime.Split(new char[] { '.' })[0];
+                    // The fraction is dropped and hours run on past 24. For example, 3,725,500 ms
+                    // gives "01:02:05".
+                    test.FormattedTotalTime = IDA5DataTimeHelper.MilliSecondToFomattedSecond(test.TotalTime.ToString());
+                    test.FormattedPeakTime = IDA5DataTimeHelper.MilliSecondToFomattedSecond(test.PeakTime.ToString());
 
                     double pcaBolus_bolusVolume = 0;
                     double pcaBolus_bolusFlowRate = 0;
@@ -1181,6 +1184,8 @@ namespace BririLin.Service
                 // block holding only the line break after the last marker. That is why the count
                 // is Length minus 2: three stored records split into five blocks.
                 strCombinedOn = string.Format(MultilingualService.Instance.Translate("22246::Combined '{0}' Record(s)"), (strRecordBlocks.Length - 2));
+                // The header line is "COMBINED_ON,<choice>,<value>".
+                strCombinedValue = strRecordBlocks[0].Split(new char[] { ',' }, 3)[2].Trim();
 
             }
             int intCombinedrecordCount = 0;

@@ -123,6 +123,7 @@ namespace BririLin.Service
         /// <param name="FilePath"></param>
         private void WriteTemplate(TemplateEntity template, string FilePath)
         {
+            System.IO.FileStream stream = null;
             try
             {
                 string filePath = string.Empty;
@@ -141,7 +142,7 @@ namespace BririLin.Service
                         template.LocalFileName, FileExtension.Template);
                 }
 
-                System.IO.FileStream stream = System.IO.File.Create(filePath);
+                stream = System.IO.File.Create(filePath);
                 System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
                 // GetBytes never emits a byte order mark, so the file holds only the template
                 // text.
@@ -160,6 +161,13 @@ namespace BririLin.Service
                 // message. The original exception is not passed on.
                 throw new BusinessServiceException("22801::File handling exception",
                     "22801::File handling exception");
+            }
+            finally
+            {
+                if (stream != null)
+                {
+                    stream.Close();
+                }
             }
         }
 
@@ -183,6 +191,7 @@ namespace BririLin.Service
                 //device does not save template name so using names provided by the user
                 templateEntity.LocalFileName = templatedetails.LocalFileName;
                 WriteTemplate(templateEntity, strFilePath);
+                templateEntityList.Add(templateEntity);
             }
             catch (BusinessServiceException ex)
             {
@@ -396,6 +405,7 @@ namespace BririLin.Service
         #region SaveToFile
         public void SaveToFile(TemplateEntity template, DeviceEntity device, UserOption option, string strModifyTemplatePath)
         {
+            System.IO.FileStream sw = null;
             try
             {
                 if (File.Exists(strModifyTemplatePath))
@@ -405,7 +415,7 @@ namespace BririLin.Service
                     // line.
                     File.Create(strModifyTemplatePath).Close();
                 }
-                System.IO.FileStream sw = System.IO.File.OpenWrite(strModifyTemplatePath);
+                sw = System.IO.File.OpenWrite(strModifyTemplatePath);
                 System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
                 // The header line always carries step number 0. Readers take the name and comment
                 // from the fields after it.
@@ -445,7 +455,10 @@ namespace BririLin.Service
                     // above is flushed and closed. The event is raised only after the upload
                     // returned without error.
                     UploadTemplate(device, strModifyTemplatePath);
-                    UploadToDevice(this, args);
+                    if (UploadToDevice != null)
+                    {
+                        UploadToDevice(this, args);
+                    }
                 }
             }
             catch (BusinessServiceException ex)
@@ -459,6 +472,13 @@ namespace BririLin.Service
                 // Every other failure is reported as the 22801 file handling error.
                 throw new BusinessServiceException("22801::File handling exception",
                     "22801::File handling exception");
+            }
+            finally
+            {
+                if (sw != null)
+                {
+                    sw.Close();
+                }
             }
         }
         #endregion

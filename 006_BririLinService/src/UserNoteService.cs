@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -76,9 +77,9 @@ namespace BririLin.Service
 
                 for (int index = 0; index < arrBuffer.Length; index++)
                 {
-                    // The test is case-sensitive, so any piece containing upper-case "UN" is
-                    // dropped, whether it is the marker or user text such as "RUN 2".
-                    if (!arrBuffer[index].Contains("UN"))
+                    // Only the "UN" line marker and the rest of the "[UNEND]" end marker are
+                    // dropped; user text such as "RUN 2" is kept.
+                    if (arrBuffer[index] != "UN" && arrBuffer[index] != "[UNEND")
                     {
                         // ASCII encoding turns every non-ASCII character into '?'.
                         bytes = Encoding.ASCII.GetBytes(arrBuffer[index]);
@@ -125,16 +126,15 @@ namespace BririLin.Service
             {
                 using (var stream = File.OpenRead(strUserNoteName))
                 {
-                    string contents = "";
+                    List<byte> contents = new List<byte>();
                     int datain;
                     while ((datain = stream.ReadByte()) != -1)
                     {
-                        // Each byte becomes one char, so multi-byte UTF-8 text comes back as
-                        // several characters. ASCII round-trips unchanged.
-                        contents += (char)datain;
+                        // The bytes are decoded as UTF-8, as WriteToFile writes them.
+                        contents.Add((byte)datain);
                     }
 
-                    userNoteEntity.UserNoteContents = contents;
+                    userNoteEntity.UserNoteContents = Encoding.UTF8.GetString(contents.ToArray());
                 }
             }
             catch (DeviceDriverException ddException)

@@ -30,7 +30,15 @@ namespace BririLin.Windows
         public AskFileNames()
         {
             InitializeComponent();
+            this.Disposed += (sender, e) => { _toolTip.Dispose(); _duplicateToolTip.Dispose(); };
         }
+
+        /// <summary>
+        /// One tooltip for the buttons' hover texts and one for the duplicate-name balloon on Get;
+        /// they go with the form.
+        /// </summary>
+        private ToolTip _toolTip = new ToolTip();
+        private ToolTip _duplicateToolTip = new ToolTip();
 
         #endregion
         #region Methods
@@ -303,7 +311,7 @@ namespace BririLin.Windows
             if (flag)
             {
                 //Tool tip notification
-                ToolTip t = new ToolTip();
+                ToolTip t = _duplicateToolTip;
                 t.IsBalloon = true;
                 t.UseAnimation = true;
                 t.UseFading = true;
@@ -395,7 +403,7 @@ namespace BririLin.Windows
             if (flag)
             {
                 //Tool tip notification
-                ToolTip t = new ToolTip();
+                ToolTip t = _duplicateToolTip;
                 t.IsBalloon = true;
                 t.UseAnimation = true;
                 t.UseFading = true;
@@ -462,13 +470,13 @@ namespace BririLin.Windows
 
         private void btnGetFile_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = new ToolTip();
+            ToolTip t = _toolTip;
             t.SetToolTip(btnGetFile, MultilingualService.Instance.Translate("22735::Start getting file(s) from IDA-5 device"));
         }
 
         private void btn_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = new ToolTip();
+            ToolTip t = _toolTip;
             t.SetToolTip(btn, MultilingualService.Instance.Translate("22736::Cancel getting data from IDA-5 device and close the window"));
         }
         #endregion

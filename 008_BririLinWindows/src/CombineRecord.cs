@@ -25,9 +25,15 @@ namespace BririLin.Windows
 		/// </summary>
 		private EntityList<RecordTestEntity> _printRecordTest = new EntityList<RecordTestEntity>();
 
+		/// <summary>
+		/// The one tooltip that the buttons' hover texts share; it goes with the form.
+		/// </summary>
+		private ToolTip _toolTip = new ToolTip();
+
 		public CombineRecord()
 		{
 			InitializeComponent();
+			this.Disposed += (sender, e) => _toolTip.Dispose();
 		}
 		private EntityList<LookupEntity> _strfiles = new EntityList<LookupEntity>();
 		/// <summary>
@@ -131,7 +137,7 @@ namespace BririLin.Windows
 				// No from the prompt skips the report.
 				DialogResult selectedResult = DialogResult.Yes;
 				// Defect information is read only from the first record. An empty list makes this
-				// index throw, and the catch below ends the preview with no message.
+				// index throw, and the catch below ends the preview with its message.
 				if (!string.IsNullOrEmpty(_printRecordTest[0].FailedDownloadingRecord) && (_printRecordTest[0].FailedDownloadingRecord.Length > 0))
 				{
 					string[] seperator = { "*" };
@@ -208,13 +214,16 @@ namespace BririLin.Windows
 					reportViewer.View.LocalReport.DataSources.Add(datasource2);
 					reportViewer.Record = _printRecordTest[0];
 					reportViewer.ShowDialog();
+					reportViewer.Dispose();
 				}
 			}
-			catch (FrameworkException)
+			catch (FrameworkException excpt)
 			{
+				MessageBox.Show(MultilingualService.Instance.Translate(excpt.Message), MultilingualService.Instance.Translate("23206::IDA-5 Mini"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
-			catch (Exception)
+			catch (Exception excpt)
 			{
+				MessageBox.Show(MultilingualService.Instance.Translate(excpt.Message), MultilingualService.Instance.Translate("23206::IDA-5 Mini"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 		}
 
@@ -370,21 +379,21 @@ namespace BririLin.Windows
 
 		private void btnCancel_MouseHover(object sender, EventArgs e)
 		{
-			ToolTip show = new System.Windows.Forms.ToolTip();
+			ToolTip show = _toolTip;
 			// Set up the ToolTip text for the Button.
 			show.SetToolTip(this.btnCancel, MultilingualService.Instance.Translate("22739::Cancel and close the Combine Record window"));
 		}
 
 		private void btnSave_MouseHover(object sender, EventArgs e)
 		{
-			ToolTip show = new System.Windows.Forms.ToolTip();
+			ToolTip show = _toolTip;
 			// Set up the ToolTip text for the Button.
 			show.SetToolTip(this.btnSave, MultilingualService.Instance.Translate("22738::Save the combined Record in PC"));
 		}
 
 		private void btnPreview_MouseHover(object sender, EventArgs e)
 		{
-			ToolTip show = new System.Windows.Forms.ToolTip();
+			ToolTip show = _toolTip;
 			// Set up the ToolTip text for the Button.
 			show.SetToolTip(this.btnPreview, MultilingualService.Instance.Translate("22737::Preview the combined Record(s)"));
 		}

@@ -106,6 +106,11 @@ namespace BririLin.Windows {
         private string _strSelectedTemplatePath;
 
         /// <summary>
+        /// The one tooltip that the buttons' hover texts share; it goes with the form.
+        /// </summary>
+        private ToolTip _toolTip = new ToolTip();
+
+        /// <summary>
         /// Backing fields for PreviousSelectedUnit1 to PreviousSelectedUnit6, written in this form
         /// by the cboUnit TextChanged handlers.
         /// </summary>
@@ -123,6 +128,7 @@ namespace BririLin.Windows {
         /// </summary>
         public CreateTemplate(){
             InitializeComponent();
+            this.Disposed += (sender, e) => _toolTip.Dispose();
         }
         #endregion
 
@@ -789,6 +795,9 @@ namespace BririLin.Windows {
                         // throws, the form stays open and the caller shows the message.
                         TemplateService.Instance.SaveToFile(templateEntity , Device , Option ,ModifyTemplatePath );
                         this.Close();
+                    } else {
+                        // Nothing was saved, so the form stays open with the user's template.
+                        _blnIsImproperStep = true;
                     }
                 }
             } catch (BusinessServiceException BuserviceEx) {
@@ -2891,8 +2900,9 @@ namespace BririLin.Windows {
                     toolTip.Show(MultilingualService.Instance.Translate("22929::A file name can't contain any of the following characters :\n\t \\ / ? * | > < : [ ] ,"), txtTemplateName, txtVolumePressure1.Width / 2, txtVolumePressure1.Height, 3000);
                     _blnIsImproperStep = true;
                 }
-                // The form closes here only while _blnIsImproperStep is unset. A failed build
-                // inside SaveTemplate sets it as well, so the form stays open with its message.
+                // The form closes here only while _blnIsImproperStep is unset. A failed build or
+                // a No to the replace prompt inside SaveTemplate sets it as well, so the form
+                // stays open.
                 if (!_blnIsImproperStep) {
                     this.Close();
                 }
@@ -2936,7 +2946,7 @@ namespace BririLin.Windows {
                 toolTip.UseAnimation = true;
                 toolTip.UseFading = true;
                 if (blnIsBallon) {
-                    toolTip.IsBalloon = !blnIsBallon;
+                    toolTip.IsBalloon = blnIsBallon;
                     toolTip.Show(string.Empty, control, 0);
                     toolTip.Show(string.Empty, control, 0);
                     toolTip.Show(string.Empty, control, 0);
@@ -3013,7 +3023,7 @@ namespace BririLin.Windows {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void btnCancel_MouseHover(object sender, EventArgs e) {
-            ToolTip toolTip = new ToolTip();
+            ToolTip toolTip = _toolTip;
             toolTip.SetToolTip(this.btnCancel, MultilingualService.Instance.Translate("22734::Cancel the Template creating and close the window"));
         }
         /// <summary>
@@ -3022,7 +3032,7 @@ namespace BririLin.Windows {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void btnSave_MouseHover(object sender, EventArgs e) {
-            ToolTip toolTip = new ToolTip();
+            ToolTip toolTip = _toolTip;
             toolTip.SetToolTip(this.btnSave, MultilingualService.Instance.Translate("22731::Save the Template in PC"));
         }
         /// <summary>
@@ -3031,7 +3041,7 @@ namespace BririLin.Windows {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void btnSaveAndSend_MouseHover(object sender, EventArgs e) {
-            ToolTip toolTip = new ToolTip();
+            ToolTip toolTip = _toolTip;
             toolTip.SetToolTip(this.btnSaveAndSend, MultilingualService.Instance.Translate("22732::Save and send the Template to IDA-5 device"));
         }
         /// <summary>
@@ -3041,7 +3051,7 @@ namespace BririLin.Windows {
         /// <param name="e"></param>
 
         private void btnResetAll_MouseHover(object sender, EventArgs e) {
-            ToolTip toolTip = new ToolTip();
+            ToolTip toolTip = _toolTip;
             toolTip.SetToolTip(this.btnResetAll, MultilingualService.Instance.Translate("22733::Reset all the Template details"));
         }
 

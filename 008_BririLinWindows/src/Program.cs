@@ -32,7 +32,7 @@ namespace BririLin.Windows
                     {
                         // The initializer signals failure by putting a numeric code in the
                         // exception message; a non-numeric message makes Convert.ToInt32 throw,
-                        // which the outer catch swallows and the program exits without a window.
+                        // which the outer catch shows before the program exits.
                         switch (Convert.ToInt32(ex.Message))
                         { 
                             case 1:
@@ -63,9 +63,9 @@ namespace BririLin.Windows
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                MessageBox.Show(ex.Message, "IDA5 Mini Plug-In", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }

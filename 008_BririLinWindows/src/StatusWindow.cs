@@ -61,6 +61,15 @@ namespace BririLin.Windows
 			MainScreen.RecordFileDownloading += new MainScreen.RecordDownloadingStatusHandler(MainScreen_RecordFileDownloading);
 			MainScreen.TemplateFileDownloading += new MainScreen.TemplateDownloadingStatusHandler(MainScreen_TemplateFileDownloading);
 			MainScreen.TemplateFileUploading += new MainScreen.TemplateUploadingStatusHandler(MainScreen_TemplateFileUploading);
+			// The shared and static events drop this window's handlers once it is closed.
+			this.FormClosed += (closedSender, closedArgs) =>
+			{
+				RecordService.Instance.RecordDownloading -= new RecordService.RecordDetailsDownloadingStatusHandler(Instance_RecordDownloading);
+				TemplateService.Instance.TemplateDownloading -= new TemplateService.TemplateDetailsDownloadingStatusHandler(Instance_TemplateDownloading);
+				MainScreen.RecordFileDownloading -= new MainScreen.RecordDownloadingStatusHandler(MainScreen_RecordFileDownloading);
+				MainScreen.TemplateFileDownloading -= new MainScreen.TemplateDownloadingStatusHandler(MainScreen_TemplateFileDownloading);
+				MainScreen.TemplateFileUploading -= new MainScreen.TemplateUploadingStatusHandler(MainScreen_TemplateFileUploading);
+			};
 			this.Resize += new EventHandler(this.StatusWindow_Resize);
 			// Pumps pending messages so the form paints before the caller continues.
 			Application.DoEvents();

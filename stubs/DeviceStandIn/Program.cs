@@ -6,19 +6,18 @@
 // Reply forms, chosen so that the driver's parsing gives the value the caller means:
 // - [GETPARAMS,0]  -> "[PARAMS,IDA-5,<serial>]" + "[PARAMEND]": IdentifyDevice looks for the model
 //                     name and reads up to the end acknowledgement.
-// - [GETSN,0]      -> "[SN,<serial>,]": GetSerialNumber keeps the second comma field and does not
-//                     strip the closing bracket, so a trailing comma keeps "]" out of the number.
+// - [GETSN,0]      -> "[SN,<serial>]", 0.2 s late: longer than the 50 ms that Write waits, as a
+//                     busy device may take.
 // - [RECS]         -> "[RECS,<count>]";  [GETTMPLTCOUNT] -> "[TMPLTCOUNT,<count>]".
 // - [GETREC,n]     -> the record's H1, ... H23, lines, "D1," and its data steps (five fields each),
 //                     then "[END]".
 // - [GETTMPLT,n]   -> "[TMPLT,0,name,comment]", one "[TMPLT,...]" line a step, then "[TMPLTEND]".
 // - [GETUSERNOTES] -> one "<line>,UN" line per note line, then "[UNEND]": DownloadUserNote splits
-//                     on commas and drops every piece holding "UN".
-// - [GETHEAD]      -> "[HEAD,<h1>,<h2>,<h3>,]": GetReportHead keeps fields 1-3 and does not strip
-//                     the closing bracket, so a trailing comma keeps "]" out of the third head.
-// - [SETHEAD,a,b,c] -> "[OK": SetReportHead counts only "[OK" or "OK" as success, and the closing
-//                     bracket would stay in the text it compares.
-// - [DELREC,n], [DELALL], [SETUSERNOTES] ... [], [SETTMPLT,...] ... [SETTMPLT,END] -> "[OK]".
+//                     on commas and drops the "UN" pieces. It comes in two writes 0.5 s apart,
+//                     split inside "[UNEND]", as a slow line brings a long reply in pieces.
+// - [GETHEAD]      -> "[HEAD,<h1>,<h2>,<h3>]".
+// - [SETHEAD,a,b,c], [DELREC,n], [DELALL], [SETUSERNOTES] ... [], [SETTMPLT,...] ...
+//   [SETTMPLT,END] -> "[OK]".
 // - anything else, or a number out of range -> "[BADCMD]".
 using System;
 using System.Collections.Generic;
@@ -126,7 +125,8 @@ namespace DeviceStandIn
                 case "GETPARAMS":
                     return string.Format("[PARAMS,IDA-5,{0}]\r\n[PARAMEND]", _serialNumber);
                 case "GETSN":
-                    return string.Format("[SN,{0},]", _serialNumber);
+                    System.Threading.Thread.Sleep(200);
+                    return string.Format("[SN,{0}]", _serialNumber);
                 case "RECS":
                     return string.Format("[RECS,{0}]", _records.Count);
                 case "GETREC":
@@ -148,16 +148,18 @@ namespace DeviceStandIn
                     {
                         note.AppendFormat("{0},UN\r\n", line);
                     }
-                    return note + "[UNEND]";
+                    Reply(note + "[UN");
+                    System.Threading.Thread.Sleep(500);
+                    return "END]";
                 case "GETHEAD":
-                    return string.Format("[HEAD,{0},{1},{2},]", _head[0], _head[1], _head[2]);
+                    return string.Format("[HEAD,{0},{1},{2}]", _head[0], _head[1], _head[2]);
                 case "SETHEAD":
                     if (fields.Length != 4)
                     {
                         return BadCommand;
                     }
                     _head = new string[] { fields[1], fields[2], fields[3] };
-                    return "[OK";
+                    return Ok;
                 default:
                     return BadCommand;
             }

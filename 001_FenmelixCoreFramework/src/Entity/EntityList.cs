@@ -83,12 +83,14 @@ namespace Fenmelix.Core.Framework.Entity
         /// </summary>
         public new void AddRange(IEnumerable<TBaseEntity> collection)
         {
+            List<int> newIds = new List<int>();
             foreach (TBaseEntity entity in collection)
             {
-                if (EntityInList(entity.Id))
+                if (EntityInList(entity.Id) || newIds.Contains(entity.Id))
                 {
                     throw new System.ArgumentException(string.Format("An item is already in the EntityList with the id {0}", entity.Id.ToString()));
                 }
+                newIds.Add(entity.Id);
             }
 
             base.AddRange(collection);
@@ -102,11 +104,15 @@ namespace Fenmelix.Core.Framework.Entity
 
         /// <summary>
         /// Finds the stored entity by id, so a different instance with the same id removes the
-        /// stored one.
+        /// stored one; with no such id, nothing is removed and the result is false.
         /// </summary>
         public new bool Remove(TBaseEntity item)
         {
             TBaseEntity entity = this[item];
+            if (entity == null)
+            {
+                return false;
+            }
             this.RemoveFromHashTable(entity.Id);
             return base.Remove(entity);
         }
@@ -177,12 +183,14 @@ namespace Fenmelix.Core.Framework.Entity
 
         public new void InsertRange(int intIndex, IEnumerable<TBaseEntity> collection)
         {
+            List<int> newIds = new List<int>();
             foreach (TBaseEntity entity in collection)
             {
-                if (EntityInList(entity.Id))
+                if (EntityInList(entity.Id) || newIds.Contains(entity.Id))
                 {
                     throw new System.ArgumentException(string.Format("An item is already in the EntityList with the id {0}", entity.Id.ToString()));
                 }
+                newIds.Add(entity.Id);
             }
 
             base.InsertRange(intIndex, collection);
@@ -236,7 +244,11 @@ namespace Fenmelix.Core.Framework.Entity
                     throw new System.ArgumentException(string.Format("An item is already in the EntityList with the id {0}", value.Id.ToString()));
                 }
 
-                // When the ids differ, the old item's id is never removed from the table.
+                // The old item's id is freed, whatever the new id.
+                if (item != null)
+                {
+                    this.RemoveFromHashTable(item.Id);
+                }
                 base[intIndex] = value;
 
                 AddToHashTable(value.Id);

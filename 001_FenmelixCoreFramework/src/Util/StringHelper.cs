@@ -81,7 +81,7 @@ namespace Fenmelix.Core.Framework.Util
             int intOccurenceCount = 0;
             int intIndex = 0;
 
-            while ((intIndex = strText.IndexOf(strPattern, intIndex)) != -1)
+            while (strPattern.Length > 0 && (intIndex = strText.IndexOf(strPattern, intIndex)) != -1)
             {
                 intIndex += strPattern.Length;
                 intOccurenceCount++;

@@ -17,8 +17,10 @@ namespace Fenmelix.DotNet.LanguageServer.Framework.Util
             try
             {
                 RegistryKey LocalMachine = Registry.LocalMachine;
-                RegistryKey KeyNameString = LocalMachine.OpenSubKey(KeyName);
-                strValue = KeyNameString.GetValue(ValueName).ToString();
+                using (RegistryKey KeyNameString = LocalMachine.OpenSubKey(KeyName))
+                {
+                    strValue = KeyNameString.GetValue(ValueName).ToString();
+                }
             }
             catch
             {
@@ -42,21 +44,22 @@ namespace Fenmelix.DotNet.LanguageServer.Framework.Util
             {
                 // Opened writable; a missing parent key makes this null and the call returns
                 // false.
-                RegistryKey LocalMachine = Registry.LocalMachine.OpenSubKey(ParentKeyName, true);
-
-                // On the first call the key is only created and nothing is written, so the result
-                // is false; a second call is needed to store the value.
-                if (LocalMachine.OpenSubKey(KeyName) == null)
+                using (RegistryKey LocalMachine = Registry.LocalMachine.OpenSubKey(ParentKeyName, true))
                 {
-                    LocalMachine.CreateSubKey(KeyName);
-                }
-                else
-                {
+                    // A missing key is created first, and the value is then written in the same
+                    // call.
                     RegistryKey KeyNameString = LocalMachine.OpenSubKey(KeyName, true);
-                    // The value named by strFilename is given the data in ValueName, the reverse
-                    // of what the parameter names suggest.
-                    KeyNameString.SetValue(strFilename, ValueName);
-                    IsRegistryWritten = true;
+                    if (KeyNameString == null)
+                    {
+                        KeyNameString = LocalMachine.CreateSubKey(KeyName);
+                    }
+                    using (KeyNameString)
+                    {
+                        // The value named by strFilename is given the data in ValueName, the reverse
+                        // of what the parameter names suggest.
+                        KeyNameString.SetValue(strFilename, ValueName);
+                        IsRegistryWritten = true;
+                    }
                 }
             }
             catch

@@ -107,22 +107,20 @@ namespace Fenmelix.IDA5.Communication.Channel
                     try
                     {
                         bool blnTerminated = false;
-                        // Each chunk is checked on its own for the terminator, so a terminator
-                        // split across two chunks is not seen and reading goes on until the port
-                        // is empty.
+                        // The whole reply so far is checked for the terminator, so one split
+                        // across two chunks is still seen.
                         while (SerialCommunicationPort.BytesToRead > 0)
                         {
                             IsReading = true;
-                            // The buffer is sized from one BytesToRead call and filled using a
-                            // second call; if more bytes arrive in between, Read can be asked for
-                            // more than the buffer holds and throws.
+                            // Read is asked for no more than the buffer holds; bytes that arrive
+                            // meanwhile are left for the next chunk.
                             char[] buffer = new char[SerialCommunicationPort.BytesToRead];
-                            SerialCommunicationPort.Read(buffer, 0, SerialCommunicationPort.BytesToRead);
+                            SerialCommunicationPort.Read(buffer, 0, buffer.Length);
                             // strResponse holds only the latest chunk; the whole reply is in
                             // sbBuilder.
                             strResponse = new string(buffer);
                             sbBuilder.Append(strResponse);
-                            if (strResponse.Contains(terminateString))
+                            if (sbBuilder.ToString().Contains(terminateString))
                             {
                                 blnTerminated = true;
                                 break;
@@ -132,10 +130,11 @@ namespace Fenmelix.IDA5.Communication.Channel
                             Thread.Sleep(2000);
                         }
                         // Without the terminator, only the last chunk is returned and the input
-                        // buffer is left as it is.
+                        // buffer is left as it is; with it, the whole reply.
                         if (blnTerminated)
                         {
                             string strBuffer = sbBuilder.ToString();
+                            strResponse = strBuffer;
                             // Replies holding a record header are cut down to the part from the
                             // first header to the first end marker.
                             if (strBuffer.Contains("H1,"))
@@ -156,17 +155,21 @@ namespace Fenmelix.IDA5.Communication.Channel
                     catch (Exception ex)
                     {
                         LogService.Instance.WriteLog(new LogEntity("Exception", ex.Message));
+                        IsReading = false;
                         retryCount += 1;
                         ex = null;
                     }
                 }
 
-                // The exception thrown here is caught by the outer catch, so callers get the last
-                // chunk or an empty string, never this error.
+                // After four failed passes the caller gets this error.
                 if (retryCount > 3)
                 {
                     throw new CommunicationException("22811::Communication Error", "22811::Communication Error");
                 }
+            }
+            catch (CommunicationException)
+            {
+                throw;
             }
             catch(Exception)
             {

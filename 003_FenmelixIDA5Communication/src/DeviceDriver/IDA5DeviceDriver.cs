@@ -73,16 +73,16 @@ namespace Fenmelix.IDA5.Communication.DeviceDriver
             try
             {
                 _driverChannel.Write(Fenmelix.IDA5.Communication.Constant.Commands.SerialNumber.MainBoard);
-                // Reads only what is already waiting; if the reply has not arrived yet the count
-                // is 0 and the serial number stays unset.
-                string strResponseWithHeader = _driverChannel.ReadHeader(_driverChannel.BytesToRead, ']');
+                // The reply is read up to 105 bytes or the first closing bracket, waiting for it
+                // if it has not arrived yet.
+                string strResponseWithHeader = _driverChannel.ReadHeader(105, ']');
                 string[] splitStringResponse = strResponseWithHeader.Split(',');
 
-                // The serial number is the second comma field, for example "[SN,1234]" gives
-                // "1234]" because the bracket is not removed.
+                // The serial number is the second comma field without the closing bracket, for
+                // example "[SN,1234]" gives "1234".
                 if (splitStringResponse.Length > 1)
                 {
-                    device.SerialNumber = splitStringResponse[1];
+                    device.SerialNumber = splitStringResponse[1].TrimEnd(']');
                 }
             }
             catch (Fenmelix.Core.Framework.Exceptions.InvalidException)
@@ -100,6 +100,7 @@ namespace Fenmelix.IDA5.Communication.DeviceDriver
             catch (System.Exception objException)
             {
                 objException = null;
+                throw new DeviceDriverException("1003", "Error while reading the serial number");
             }
             return device;
         }
@@ -648,7 +649,7 @@ namespace Fenmelix.IDA5.Communication.DeviceDriver
                 string[] strRepHeaders = strResponse.Split(',');
                 usnEntity.ReportHead1 = strRepHeaders[1];
                 usnEntity.ReportHead2 = strRepHeaders[2];
-                usnEntity.ReportHead3 = strRepHeaders[3];
+                usnEntity.ReportHead3 = strRepHeaders[3].TrimEnd(']');
             }
             catch (Fenmelix.Core.Framework.Exceptions.InvalidException)
             {
@@ -686,9 +687,9 @@ namespace Fenmelix.IDA5.Communication.DeviceDriver
                 _driverChannel.Write(string.Format(Commands.SetReportHead,
                 reportHead.ReportHead1, reportHead.ReportHead2, reportHead.ReportHead3));
                 strResponse = _driverChannel.Read("]");
-                // Only a reply of exactly "[OK" or "OK" counts as success; Read's terminator is
-                // not part of the returned text.
-                blnRet = strResponse.TrimStart('[') == "OK";
+                // Only a reply of exactly "[OK]" counts as success, with or without its brackets;
+                // Read's terminator is part of the returned text.
+                blnRet = strResponse.TrimStart('[').TrimEnd(']') == "OK";
                 if (strResponse.IndexOf("[BADCMD") >= 0)
                 {
                     throw new Fenmelix.Core.Framework.Exceptions.InvalidException("22812::Error while processing the request", "22812::Error while processing the request");

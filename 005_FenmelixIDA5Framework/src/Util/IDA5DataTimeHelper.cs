@@ -14,7 +14,10 @@ namespace Fenmelix.IDA5.Framework.Util
         /// <returns></returns>
         public static string MilliSecondToFomattedSecond(string strMilliSecondValue)
         {
-            return TimeSpan.FromMilliseconds(Convert.ToDouble(strMilliSecondValue)).ToString().Split('.')[0];
+            // Hours run on past 24 and the fraction of a second is dropped, e.g. 93784500 gives
+            // "26:03:04".
+            TimeSpan time = TimeSpan.FromMilliseconds(Convert.ToDouble(strMilliSecondValue));
+            return string.Format("{0:00}:{1:mm\\:ss}", Math.Floor(time.TotalHours), time);
         }
     }
 }

@@ -25,9 +25,8 @@ namespace Fenmelix.IDA5.Framework.Util
             {
                 if (!(strContent.Contains("H1,")))
                 {
-                    // The fallback branch below accepts a start marker only at index above 0.
-                    // Prefixing "H1," moves a field that opens the content, such as "H2,", off
-                    // index 0.
+                    // A record split on "H1," has lost that marker, so it is put back in front of
+                    // the first header line.
                     strContent = "H1," + strContent;
                 }
 
@@ -45,7 +44,7 @@ namespace Fenmelix.IDA5.Framework.Util
                         strResult = strReturnValue.Remove(0, strSubStringStart.Length).TrimEnd('\n', '\r');
                     }
                 }
-                else if (strContent.IndexOf(strSubStringStart) > 0)
+                else if (strContent.IndexOf(strSubStringStart) >= 0)
                 {
                     // With no end marker, the value runs from the start marker to the first CR or
                     // LF, or to the end of the content.

@@ -11,7 +11,7 @@ namespace Fenmelix.Core.Framework.Communication.Channel
     public class SerialChannel : IChannel
     {
         /// <summary>
-        /// Settings source for Init; replaced by the setter, but only applied on the next Connect.
+        /// Settings source for Init; replaced by the setter, but only applied when Connect next opens the port.
         /// </summary>
         private ISerialChannelEntity _serialChannelEntity;
         private SerialPort _serialPort;
@@ -66,10 +66,9 @@ namespace Fenmelix.Core.Framework.Communication.Channel
         {
             bool isSuccess = true;
 
-                Init();
-
                 if (!_serialPort.IsOpen)
                 {
+                    Init();
                     WaitForPortOpen();
                     // Gives the device 200 ms after the port opens before anything is sent.
                     System.Threading.Thread.Sleep(200);
