@@ -217,10 +217,6 @@ namespace BririLin.Windows
 					reportViewer.Dispose();
 				}
 			}
-			catch (FrameworkException excpt)
-			{
-				MessageBox.Show(MultilingualService.Instance.Translate(excpt.Message), MultilingualService.Instance.Translate("23206::IDA-5 Mini"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-			}
 			catch (Exception excpt)
 			{
 				MessageBox.Show(MultilingualService.Instance.Translate(excpt.Message), MultilingualService.Instance.Translate("23206::IDA-5 Mini"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
