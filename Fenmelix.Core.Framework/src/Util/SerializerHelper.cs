@@ -3,7 +3,7 @@ using System.IO;
 namespace Fenmelix.Core.Framework.Util
 {
     /// <summary>
-    /// Summary description for SerializationUtil.
+    /// Summary description for SerializerHelper.
     /// </summary>
     public static class SerializerHelper
     {

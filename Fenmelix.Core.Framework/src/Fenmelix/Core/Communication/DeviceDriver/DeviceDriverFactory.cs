@@ -1,7 +1,7 @@
 namespace Fenmelix.Core.Communication.DeviceDriver
 {
     /// <summary>
-    /// Summary description for DriverFactory.
+    /// Summary description for DeviceDriverFactory.
     /// </summary>
     public class DeviceDriverFactory
     {

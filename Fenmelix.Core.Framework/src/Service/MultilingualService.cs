@@ -70,30 +70,30 @@ namespace Fenmelix.Core.Framework.Service
         /// This method initialize the service.
         /// </summary>
         /// <param name="strPlugInId">The plug in id.</param>
-        /// <param name="strlangaugeErrorPath">Log file Path.</param>        
-        public void Initialize(string strPlugInId, string strlangaugeErrorPath)
+        /// <param name="strLanguageErrorPath">Log file Path.</param>        
+        public void Initialize(string strPlugInId, string strLanguageErrorPath)
         {
             try
             {
                 // The language files sit under the registry Path value plus MiniPlugIns. A Path of
                 // D gives D\MiniPlugIns.
                 string languageFileDir = string.Format(@"{0}\{1}",
-                    RegistryHelper.GetRegistryValue(@"Software\Fluke\Ansur\Executive\Language", "Path"),
+                    RegistryHelper.GetRegistryValue(RegistryConstants.RegistryParentKey, RegistryConstants.LanguageFileDirectoryPath),
                     MiniPlugInLanguageDirectory);
                 
                 // Set the DLL properties
-                Fenmelix.DotNet.LanguageServer.Framework.LanguageServer.LanguageDictionary.Instance.PlugInName = strPlugInId;
-                Fenmelix.DotNet.LanguageServer.Framework.LanguageServer.LanguageDictionary.Instance.IsLangLogRequired = true;
-                Fenmelix.DotNet.LanguageServer.Framework.LanguageServer.LanguageDictionary.Instance.LanguageLogPath = strlangaugeErrorPath;
-                Fenmelix.DotNet.LanguageServer.Framework.LanguageServer.LanguageDictionary.Instance.GetLanguageFilesDirectory = languageFileDir;
+                LanguageDictionary.Instance.PlugInName = strPlugInId;
+                LanguageDictionary.Instance.IsLangLogRequired = true;
+                LanguageDictionary.Instance.LanguageLogPath = strLanguageErrorPath;
+                LanguageDictionary.Instance.GetLanguageFilesDirectory = languageFileDir;
                 // Whitespace around the registry GUI value is removed before it becomes the
                 // selected language.
-                Fenmelix.DotNet.LanguageServer.Framework.LanguageServer.LanguageDictionary.Instance.GetSelectedLanguage =
-                    RegistryHelper.GetRegistryValue(@"Software\Fluke\Ansur\Executive\Language", "GUI").Trim();
+                LanguageDictionary.Instance.GetSelectedLanguage =
+                    RegistryHelper.GetRegistryValue(RegistryConstants.RegistryParentKey, RegistryConstants.SelectedLanguageKey).Trim();
 
                 // This is read back from the dictionary after assignment, so it holds what the
                 // dictionary reports.
-                GetSelectedUILanguage = Fenmelix.DotNet.LanguageServer.Framework.LanguageServer.LanguageDictionary.Instance.GetSelectedLanguage;
+                GetSelectedUILanguage = LanguageDictionary.Instance.GetSelectedLanguage;
             }
             catch (Fenmelix.DotNet.LanguageServer.Framework.CustomException.FrameWorkException ex)
             {

@@ -11,9 +11,6 @@ namespace Fenmelix.Core.Framework.Communication.Channel
     /// </summary>
     public class ChannelFactory
     {
-        /// <summary>
-        /// Not read or written by any shown member.
-        /// </summary>
         private static Hashtable _channelList = new Hashtable();
         private const string _COMMUNICATION_BUILD_ASSEMBLY = "Fenmelix.IDA5.Communication.dll";
         private const string _SERIAL_CHANNEL = "Fenmelix.IDA5.Communication.Channel.SerialChannel";
@@ -30,25 +27,19 @@ namespace Fenmelix.Core.Framework.Communication.Channel
             {
                 object[] args = { deviceEntity };
 
-                string className = String.Empty;
-                string assemblyName = String.Empty;
-
-                assemblyName = _COMMUNICATION_BUILD_ASSEMBLY;
-                className = _SERIAL_CHANNEL;
-
                 Type classType;
 
                 // Loads by file name from the application base directory unless that file is this
                 // assembly.
-                if (!IsCurrentlyExecutingAssembly(assemblyName))
+                if (!IsCurrentlyExecutingAssembly(_COMMUNICATION_BUILD_ASSEMBLY))
                 {
-                    classType = Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, assemblyName)).GetType(className);
+                    classType = Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _COMMUNICATION_BUILD_ASSEMBLY)).GetType(_SERIAL_CHANNEL);
                 }
                 else
                 {
                     // Type.GetType without an assembly name only searches the calling assembly and
                     // mscorlib.
-                    classType = Type.GetType(className);
+                    classType = Type.GetType(_SERIAL_CHANNEL);
                 }
                 
                 channel = (IChannel)Activator.CreateInstance(classType, args);

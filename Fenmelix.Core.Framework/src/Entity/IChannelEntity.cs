@@ -3,7 +3,7 @@ using System;
 namespace Fenmelix.Core.Framework.Entity
 {
     /// <summary>
-    /// Summary description for ICannelEntity.
+    /// Summary description for IChannelEntity.
     /// </summary>
 
     public interface IChannelEntity

@@ -266,11 +266,11 @@ namespace Fenmelix.Core.Framework.Entity
             // Linear scan by id; returns default when no item matches.
             get
             {
-                foreach (TBaseEntity preivousEntity in this)
+                foreach (TBaseEntity previousEntity in this)
                 {
-                    if (preivousEntity.Id.Equals(item.Id))
+                    if (previousEntity.Id.Equals(item.Id))
                     {
-                        return preivousEntity;
+                        return previousEntity;
                     }
                 }
 
