@@ -6,7 +6,7 @@ namespace Fenmelix.DotNet.LanguageServer.Framework.Entities
     public class FileEntity
     {
         private string _strFileContent;
-        private bool _blnstatus;
+        private bool _blnStatus;
 
         public string FileContent
         {
@@ -15,8 +15,8 @@ namespace Fenmelix.DotNet.LanguageServer.Framework.Entities
         }
         public bool Status
         {
-            get { return _blnstatus; }
-            set { _blnstatus = value; }
+            get { return _blnStatus; }
+            set { _blnStatus = value; }
         }
     }
 }

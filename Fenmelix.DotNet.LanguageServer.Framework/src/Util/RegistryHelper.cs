@@ -32,11 +32,12 @@ namespace Fenmelix.DotNet.LanguageServer.Framework.Util
         /// <summary>
         /// Writes the value in to registry.
         /// </summary>
+        /// <param name="ParentKeyName">The parent key name.</param>
         /// <param name="KeyName">The key name.</param>
+        /// <param name="strValue">The value to write.</param>
         /// <param name="ValueName">Name of the value.</param>
-        /// <param name="strFilename">The STR filename.</param>
         /// <returns></returns>
-        public static bool WriteRegistryValue(string ParentKeyName, string KeyName, string ValueName, string strFilename)
+        public static bool WriteRegistryValue(string ParentKeyName, string KeyName, string strValue, string ValueName)
         {
             bool IsRegistryWritten = false;
 
@@ -55,9 +56,7 @@ namespace Fenmelix.DotNet.LanguageServer.Framework.Util
                     }
                     using (KeyNameString)
                     {
-                        // The value named by strFilename is given the data in ValueName, the reverse
-                        // of what the parameter names suggest.
-                        KeyNameString.SetValue(strFilename, ValueName);
+                        KeyNameString.SetValue(ValueName, strValue);
                         IsRegistryWritten = true;
                     }
                 }
