@@ -11,7 +11,7 @@ namespace Fenmelix.IDA5.Communication.Constant
             public const string MainBoard = "[GETSN,0]\r\n";
         }
 
-        public const string MainBoard = "[GETPARAMS,0]\r\n";
+        public const string GetParameters = "[GETPARAMS,0]\r\n";
         public const string NumberOfRecords = "[RECS]\r\n";
         public const string GetRecord = "[GETREC,{0}]\r\n";                                       
         public const string DeleteRecord = "[DELREC,{0}]\r\n";

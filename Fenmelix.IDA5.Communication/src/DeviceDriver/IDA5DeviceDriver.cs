@@ -50,7 +50,7 @@ namespace Fenmelix.IDA5.Communication.DeviceDriver
 
             // The parameter reply is read up to the end acknowledgement, and the model name is
             // searched for in it.
-            _driverChannel.Write(Commands.MainBoard);
+            _driverChannel.Write(Commands.GetParameters);
             string strResponse = _driverChannel.Read(Commands.EndAcknowledgement);
 
             // Both spellings of the model name are accepted.
@@ -72,7 +72,7 @@ namespace Fenmelix.IDA5.Communication.DeviceDriver
             DeviceEntity device = new DeviceEntity(-1);
             try
             {
-                _driverChannel.Write(Fenmelix.IDA5.Communication.Constant.Commands.SerialNumber.MainBoard);
+                _driverChannel.Write(Commands.SerialNumber.MainBoard);
                 // The reply is read up to 105 bytes or the first closing bracket, waiting for it
                 // if it has not arrived yet.
                 string strResponseWithHeader = _driverChannel.ReadHeader(105, ']');
@@ -97,9 +97,8 @@ namespace Fenmelix.IDA5.Communication.DeviceDriver
             {
                 throw new DeviceDriverException("22812::Error while processing the request", "22812::Error while processing the request");
             }
-            catch (System.Exception objException)
+            catch (System.Exception)
             {
-                objException = null;
                 throw new DeviceDriverException("1003", "Error while reading the serial number");
             }
             return device;
@@ -122,7 +121,7 @@ namespace Fenmelix.IDA5.Communication.DeviceDriver
                 string[] splitStringResponse = strCount.Split(']');
                 if (splitStringResponse.Length > 0)
                 {
-                    recordCount = NumberHelper.ToInt32(splitStringResponse[0].ToString());
+                    recordCount = NumberHelper.ToInt32(splitStringResponse[0]);
                 }
             }
             catch (Fenmelix.Core.Framework.Exceptions.InvalidException)
@@ -137,9 +136,8 @@ namespace Fenmelix.IDA5.Communication.DeviceDriver
             {
                 throw new DeviceDriverException("22812::Error while processing the request", "22812::Error while processing the request");
             }
-            catch (System.Exception objException)
+            catch (System.Exception)
             {
-                objException = null;
                 throw new DeviceDriverException("1003", "Error while downloading the record(s) details");
             }
             return recordCount;
@@ -175,10 +173,10 @@ namespace Fenmelix.IDA5.Communication.DeviceDriver
                     if (strRecordWithoutMetadata.Contains("H2,"))
                     {
                         strHeader = IDA5StringHelper.ParseRecordHeaderValue(strRecordWithoutMetadata, "H2,", "H3,");
-                        string[] spilitRecordHeader = strHeader.Split(',');
+                        string[] splitRecordHeader = strHeader.Split(',');
                         // The first comma field of the H2 header is shown as the channel after the
                         // test type.
-                        strPressure = spilitRecordHeader[0].TrimEnd('\n', '\r');
+                        strPressure = splitRecordHeader[0].TrimEnd('\n', '\r');
                     }
 
                     if (strRecordWithoutMetadata.Contains("H13,"))
@@ -188,7 +186,7 @@ namespace Fenmelix.IDA5.Communication.DeviceDriver
                         // in a fixed-width list.
                         if (record.TestType == "Occlusion")
                         {
-                            record.TestType = record.TestType.Trim() + "       Ch " + strPressure; ;
+                            record.TestType = record.TestType.Trim() + "       Ch " + strPressure;
                         }
                         else if (record.TestType == "PCA")
                         {
@@ -444,7 +442,7 @@ namespace Fenmelix.IDA5.Communication.DeviceDriver
                 string[] splitStringResponse = strCount.Split(']');
                 if (splitStringResponse.Length > 0)
                 {
-                    templateCount = NumberHelper.ToInt32(splitStringResponse[0].ToString());
+                    templateCount = NumberHelper.ToInt32(splitStringResponse[0]);
                 }
             }
             catch (Fenmelix.Core.Framework.Exceptions.InvalidException)
@@ -478,21 +476,21 @@ namespace Fenmelix.IDA5.Communication.DeviceDriver
                 _driverChannel.Write(string.Format(Commands.GetTemplate, intTemplateNo));
                 string strTemplateWithoutMetadata = _driverChannel.Read("[TMPLTEND]");
 
-                char[] nwlineSeperator = new char[] { '\n', '\r' };
+                char[] newLineSeparator = new char[] { '\n', '\r' };
                 // Only the first non-empty line, the template header, is used for the name and
                 // comment.
-                string[] template1 = strTemplateWithoutMetadata.Split(nwlineSeperator,StringSplitOptions.RemoveEmptyEntries);
-                char[] templateSeperator = new char[] { ',', '[', ']' };
-                if (template1.Length > 0)
+                string[] templateLines = strTemplateWithoutMetadata.Split(newLineSeparator,StringSplitOptions.RemoveEmptyEntries);
+                char[] templateSeparator = new char[] { ',', '[', ']' };
+                if (templateLines.Length > 0)
                 {
-                    string[] template2 = template1[0].Split(templateSeperator,StringSplitOptions.None);
+                    string[] templateFields = templateLines[0].Split(templateSeparator,StringSplitOptions.None);
                     // Splitting on commas and brackets puts the name at index 3 and the comment at
                     // index 4; a header with exactly four parts makes index 4 throw, which becomes
                     // error 1003.
-                    if (template2.Length > 3)
+                    if (templateFields.Length > 3)
                     {
-                        template.Name = template2[3];
-                        template.Comment = template2[4];
+                        template.Name = templateFields[3];
+                        template.Comment = templateFields[4];
                     }
                 }
             }

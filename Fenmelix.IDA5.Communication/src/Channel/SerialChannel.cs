@@ -139,7 +139,7 @@ namespace Fenmelix.IDA5.Communication.Channel
                             // first header to the first end marker.
                             if (strBuffer.Contains("H1,"))
                             {
-                                strResponse = validateTheRawRecord(strBuffer);
+                                strResponse = ValidateTheRawRecord(strBuffer);
                             }
 
                             SerialCommunicationPort.DiscardInBuffer();
@@ -157,7 +157,6 @@ namespace Fenmelix.IDA5.Communication.Channel
                         LogService.Instance.WriteLog(new LogEntity("Exception", ex.Message));
                         IsReading = false;
                         retryCount += 1;
-                        ex = null;
                     }
                 }
 
@@ -192,7 +191,7 @@ namespace Fenmelix.IDA5.Communication.Channel
         /// </summary>
         /// <param name="strRawRecord">String value of the record.</param>
         /// <returns>Record from the header up to the end marker.</returns>
-        private string validateTheRawRecord(string strRawRecord)
+        private string ValidateTheRawRecord(string strRawRecord)
         {
             int headerCounter = StringHelper.CountStringOccurrences(strRawRecord, "H1,");
             int endRecordCounter = StringHelper.CountStringOccurrences(strRawRecord, "[END]");
@@ -246,7 +245,6 @@ namespace Fenmelix.IDA5.Communication.Channel
             catch (Exception ex)
             {
                 LogService.Instance.WriteLog(new LogEntity("Exception", ex.Message));
-                ex = null;
 
                 // Every write failure is reported under this one code whatever its cause.
                 throw new CommunicationException("22810::Data too large to Read", "22810::Data too large to Read");
