@@ -111,7 +111,7 @@ namespace BririLin.Service
                         
                         status.TotalNumberOfFiles = totalNumberOfRecords;
                         status.CurrentDownloadingFile = recordId;
-                        status.DeviceSerailNumber = device.SerialNumber;
+                        status.DeviceSerialNumber = device.SerialNumber;
                         records.Add(record);
                         if (RecordDownloading != null)
                         {

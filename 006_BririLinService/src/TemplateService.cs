@@ -81,7 +81,7 @@ namespace BririLin.Service
                         // Raised after each template is added, so CurrentDownloadingFile equals
                         // the number fetched so far, e.g. 3 of 10.
                         downloadStatus.CurrentDownloadingFile = index;
-                        downloadStatus.DeviceSerailNumber = device.SerialNumber;
+                        downloadStatus.DeviceSerialNumber = device.SerialNumber;
                         templateEntityList.Add(templateEntity);
                         //Donwload status event...
                         if (TemplateDownloading != null)

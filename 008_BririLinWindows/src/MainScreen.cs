@@ -335,7 +335,7 @@ namespace BririLin.Windows
             DownloadStatusEntity status = new DownloadStatusEntity();
             status.CurrentDownloadingFile = index + 1;
             status.TotalNumberOfFiles = count;
-            status.DeviceSerailNumber = device.SerialNumber;
+            status.DeviceSerialNumber = device.SerialNumber;
             return status;
         }
 

@@ -79,7 +79,7 @@ namespace BririLin.Windows
 		{
 			if (IsUploading)
 			{
-				lblStatus.Text = string.Format(MultilingualService.Instance.Translate("23507::Uploading Template(s) to the {0}, Please wait..."), e.DeviceSerailNumber);
+				lblStatus.Text = string.Format(MultilingualService.Instance.Translate("23507::Uploading Template(s) to the {0}, Please wait..."), e.DeviceSerialNumber);
 			}
 			Application.DoEvents();
 		}
@@ -88,7 +88,7 @@ namespace BririLin.Windows
 		{
 			if (!IsUploading)
 			{
-				lblStatus.Text = string.Format(MultilingualService.Instance.Translate("23509::Downloading {0} of {1} Template(s) from {2}, Please wait..."), e.CurrentDownloadingFile, e.TotalNumberOfFiles, e.DeviceSerailNumber);
+				lblStatus.Text = string.Format(MultilingualService.Instance.Translate("23509::Downloading {0} of {1} Template(s) from {2}, Please wait..."), e.CurrentDownloadingFile, e.TotalNumberOfFiles, e.DeviceSerialNumber);
 			}
 			Application.DoEvents();
 		}
@@ -97,7 +97,7 @@ namespace BririLin.Windows
 		{
 			// {0} is the current file, {1} the total and {2} the device serial; a translated text
 			// must keep all three placeholders.
-			lblStatus.Text = string.Format(MultilingualService.Instance.Translate("23508::Downloading {0} of {1} Record(s) from {2}, Please wait..."), e.CurrentDownloadingFile, e.TotalNumberOfFiles, e.DeviceSerailNumber);
+			lblStatus.Text = string.Format(MultilingualService.Instance.Translate("23508::Downloading {0} of {1} Record(s) from {2}, Please wait..."), e.CurrentDownloadingFile, e.TotalNumberOfFiles, e.DeviceSerialNumber);
 			Application.DoEvents();
 		}
 
@@ -111,7 +111,7 @@ namespace BririLin.Windows
 
 		private void Instance_RecordDownloading(object sender, DownloadStatusEntity e)
 		{
-			lblStatus.Text = string.Format(MultilingualService.Instance.Translate("23508::Downloading {0} of {1} Record(s) from {2}, Please wait..."), e.CurrentDownloadingFile, e.TotalNumberOfFiles, e.DeviceSerailNumber);
+			lblStatus.Text = string.Format(MultilingualService.Instance.Translate("23508::Downloading {0} of {1} Record(s) from {2}, Please wait..."), e.CurrentDownloadingFile, e.TotalNumberOfFiles, e.DeviceSerialNumber);
 			Application.DoEvents();
 		}
 
@@ -120,7 +120,7 @@ namespace BririLin.Windows
 			this.Resize += new EventHandler(this.StatusWindow_Resize);
 			if (!IsUploading)
 			{
-				lblStatus.Text = string.Format(MultilingualService.Instance.Translate("23509::Downloading {0} of {1} Template(s) from {2}, Please wait..."), e.CurrentDownloadingFile, e.TotalNumberOfFiles, e.DeviceSerailNumber);
+				lblStatus.Text = string.Format(MultilingualService.Instance.Translate("23509::Downloading {0} of {1} Template(s) from {2}, Please wait..."), e.CurrentDownloadingFile, e.TotalNumberOfFiles, e.DeviceSerialNumber);
 			}
 			Application.DoEvents();
 		}

@@ -6,17 +6,13 @@ namespace Fenmelix.IDA5.Entity
     public class PCADualMeasuringEntity : Fenmelix.Core.Framework.Entity.BaseEntity
     {
         int _bolusCount;
-        double _bolusStartTime;
+        double _bolusStepTime;
         double _bolusStepVolume;
         double _bolusDuration;
         double _bolusStepPressure;
         double _bolusFlowRate;
 
-        /// <summary>
-        /// Id++ passes the original Id to base, since the post-increment only changes the local
-        /// parameter.
-        /// </summary>
-        public PCADualMeasuringEntity(int Id) : base(Id++) { }
+        public PCADualMeasuringEntity(int Id) : base(Id) { }
         /// <summary>
         /// BolusCount, BolusStepTime and BolusStepPressure are left at 0 by this constructor.
         /// </summary>
@@ -33,12 +29,12 @@ namespace Fenmelix.IDA5.Entity
             get { return _bolusCount; }
         }
         /// <summary>
-        /// Backed by a field named for start time, so this value is when the bolus step began.
+        /// When the bolus step began.
         /// </summary>
         public double BolusStepTime
         {
-            set { _bolusStartTime = value; }
-            get { return _bolusStartTime; }
+            set { _bolusStepTime = value; }
+            get { return _bolusStepTime; }
         }
         public double BolusStepVolume
         {

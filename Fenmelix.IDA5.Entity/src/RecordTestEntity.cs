@@ -9,7 +9,7 @@ namespace Fenmelix.IDA5.Entity
     public class RecordTestEntity : RecordEntity
     {
         double _doubleFlowRate;
-        double _doubleVolumeToDeliver;
+        double _doubleDeliveredVolume;
         double _doubleBasalRate;
         double _doubleInfusionVolume;
         string _strInfusionTime;
@@ -77,8 +77,8 @@ namespace Fenmelix.IDA5.Entity
         /// </summary>
         public double DeliveredVolume
         {
-            set { _doubleVolumeToDeliver = value; }
-            get { return _doubleVolumeToDeliver; }
+            set { _doubleDeliveredVolume = value; }
+            get { return _doubleDeliveredVolume; }
         }
         public double BasalRate
         {
@@ -152,8 +152,8 @@ namespace Fenmelix.IDA5.Entity
         {
             get
             {
-                string[] arryTextEx = Fenmelix.Core.Framework.Util.DateTimeHelper.Convert(_doubleTotalTestTime).Split('.');
-                return arryTextEx[0];
+                string[] strTimeParts = Fenmelix.Core.Framework.Util.DateTimeHelper.Convert(_doubleTotalTestTime).Split('.');
+                return strTimeParts[0];
             }
         }
         public double MeasuredFlowRate

@@ -32,7 +32,7 @@ namespace Fenmelix.IDA5.Entity
             get { return _currentDownloadingFile; }
             set { _currentDownloadingFile = value; }
         }
-        public string DeviceSerailNumber
+        public string DeviceSerialNumber
         {
             get { return _strDeviceSerialNumber; }
             set { _strDeviceSerialNumber = value; }
