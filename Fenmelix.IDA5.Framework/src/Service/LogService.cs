@@ -110,7 +110,7 @@ namespace Fenmelix.IDA5.Framework.Service
                 // writes to this file.
                 if (this._logStream == null)
                 {
-                    this._logStream = new StreamWriter(strFilePath + "\\IDA5MiniPlugInDataLog.txt", true);
+                    this._logStream = new StreamWriter(strFilePath + "\\" + Constants.Logging.FileName, true);
                 }
                 // WriteLine plus NewLine leaves a blank line after each header line.
                 this._logStream.WriteLine(sData + Environment.NewLine);
