@@ -514,14 +514,13 @@ namespace BririLin.Service
                     // Parse Static Information
                     GetRecordHeaderInformation(ref test, strRecord);
 
-                    string[] mydata = null;
-                    mydata = Regex.Split(strRecord, "D1,");
+                    string[] strRecordParts = Regex.Split(strRecord, "D1,");
                     char[] ch = { '\n', '\r', ',' };
-                    string[] strIndexdata = mydata[1].Split(ch, StringSplitOptions.RemoveEmptyEntries);
+                    string[] strIndexdata = strRecordParts[1].Split(ch, StringSplitOptions.RemoveEmptyEntries);
                     // Each data step is five tokens: flag, time in ms, raw volume, pressure in
                     // mmHg, and one more that is not read here. Empty tokens are dropped, so a
                     // missing field shifts every later step. For example, 20 tokens give 4 steps.
-                    int numofitem = Convert.ToInt32(Math.Ceiling((strIndexdata.Length) / 5.0));
+                    int intNumberOfDataSteps = Convert.ToInt32(Math.Ceiling((strIndexdata.Length) / 5.0));
                     int index = 1;
                     int strIndex = 0;
                     int pcaIndex = 1;
@@ -538,18 +537,18 @@ namespace BririLin.Service
                     // This fills rawTimeValue, rawVolumeValue, DataStepStatusFlag and
                     // InstantFlowRate for the whole record before the step loop runs. The PCA pass
                     // after the loop reads InstantFlowRate.
-                    ParseRawDataValueIntoList(strIndexdata, numofitem);
-                    for (int intCount = 1; intCount <= numofitem; intCount++)
+                    ParseRawDataValueIntoList(strIndexdata, intNumberOfDataSteps);
+                    for (int intCount = 1; intCount <= intNumberOfDataSteps; intCount++)
                     {
-                        RecordDataEntity Data1 = new RecordDataEntity(index++);
+                        RecordDataEntity dataStep = new RecordDataEntity(index++);
                         PCADualMeasuringEntity PCABolus = new PCADualMeasuringEntity(pcaIndex++);
                         bolusStep = false;
-                        Data1.Flag = strIndexdata[strIndex];
-                        if (Data1.Flag == "T")
+                        dataStep.Flag = strIndexdata[strIndex];
+                        if (dataStep.Flag == "T")
                         {
                             test.BolusNumber += 1;
                         }
-                        if (Data1.Flag == "b")
+                        if (dataStep.Flag == "b")
                         {
                             bubbleflag = true;
 
@@ -557,23 +556,23 @@ namespace BririLin.Service
                         // Flag "a" sets overpressureflag, which drives the air-lock time and
                         // AirLock. Flag "o" sets bolusStepCheck, which drives the over-pressure
                         // time and OverPressure. Keep these pairings when renaming.
-                        if (Data1.Flag == "a")
+                        if (dataStep.Flag == "a")
                         {
                             overpressureflag = true;
 
                         }
-                        if (Data1.Flag == "o")
+                        if (dataStep.Flag == "o")
                         {
                             bolusStepCheck = true;
                         }
 
-                        Data1.Time = Convert.ToDouble(strIndexdata[1 + strIndex], CultureInfo.InvariantCulture);
+                        dataStep.Time = Convert.ToDouble(strIndexdata[1 + strIndex], CultureInfo.InvariantCulture);
                         Time.Add(Convert.ToInt64(strIndexdata[1 + strIndex]));
                         this.dblarrTime.Add(Convert.ToDouble(strIndexdata[1 + strIndex], CultureInfo.InvariantCulture));
 
                         // Milliseconds are converted to hours, so 7,200,000 ms gives 2.0 h. The
                         // flow rates below are volume per hour.
-                        double addTime = Data1.Time / 1000.00;
+                        double addTime = dataStep.Time / 1000.00;
                         addTime = addTime / 3600;
                         // Once seen, the bubble, air-lock and over-pressure flags stay set for the
                         // rest of the record. The "first" booleans make only the first such step
@@ -603,44 +602,44 @@ namespace BririLin.Service
                                 verifyFirstOverPressure = false;
                             }
                         }
-                        Data1.DeliveredVolume = Convert.ToDouble(strIndexdata[2 + strIndex], CultureInfo.InvariantCulture);
+                        dataStep.DeliveredVolume = Convert.ToDouble(strIndexdata[2 + strIndex], CultureInfo.InvariantCulture);
                         Volume.Add(Convert.ToInt64(strIndexdata[2 + strIndex]));
                         this.dblarrVolume.Add(Convert.ToDouble(strIndexdata[2 + strIndex], CultureInfo.InvariantCulture));
                         // Raw volume is in ten-thousandths, so 125000 becomes 12.5. Over 2 h that
                         // gives an average flow of 6.25 per hour.
-                        Data1.DeliveredVolume = Data1.DeliveredVolume / 10000.00;
-                        Data1.Pressure_mmHg = Convert.ToDouble(strIndexdata[3 + strIndex], CultureInfo.InvariantCulture);
+                        dataStep.DeliveredVolume = dataStep.DeliveredVolume / 10000.00;
+                        dataStep.Pressure_mmHg = Convert.ToDouble(strIndexdata[3 + strIndex], CultureInfo.InvariantCulture);
                         // Because of <=, the last step that reaches the peak sets PeakTime.
                         // PeakTime is in hours here and is turned back into ms after the loop.
-                        if (test.MMHGPeakPressure <= Data1.Pressure_mmHg)
+                        if (test.MMHGPeakPressure <= dataStep.Pressure_mmHg)
                         {
-                            test.MMHGPeakPressure = Data1.Pressure_mmHg;
+                            test.MMHGPeakPressure = dataStep.Pressure_mmHg;
                             test.PeakTime = addTime;
                         }
 
                         // 150 mmHg gives 20 kPa and about 2.90 psi. The same factors are applied
                         // to the peak after the loop.
-                        Data1.Pressure_kPa = Data1.Pressure_mmHg / 7.5;
-                        Data1.Pressure_psi = Data1.Pressure_mmHg * 0.019336774700;
+                        dataStep.Pressure_kPa = dataStep.Pressure_mmHg / 7.5;
+                        dataStep.Pressure_psi = dataStep.Pressure_mmHg * 0.019336774700;
 
                         // Avg Flow Rate
-                        if (addTime == 0 || Data1.DeliveredVolume == 0)
+                        if (addTime == 0 || dataStep.DeliveredVolume == 0)
                         {
-                            Data1.AvgFlow = 0;
+                            dataStep.AvgFlow = 0;
                         }
                         else
                         {
-                            Data1.AvgFlow = Data1.DeliveredVolume / addTime;
+                            dataStep.AvgFlow = dataStep.DeliveredVolume / addTime;
                         }
 
                         // Instantaneous Flow
-                        if (addTime == 0 && Data1.DeliveredVolume == 0)
+                        if (addTime == 0 && dataStep.DeliveredVolume == 0)
                         {
-                            Data1.InstFlow = 0;
+                            dataStep.InstFlow = 0;
                         }
                         else if ((intCount - 2) >= 0)
                         {
-                            Data1.InstFlow = (Data1.DeliveredVolume - dblprstartvolume) / (addTime - dblprstarttime);
+                            dataStep.InstFlow = (dataStep.DeliveredVolume - dblprstartvolume) / (addTime - dblprstarttime);
 
                             // Any test type starting with "PCA" is rewritten to exactly "PCA"
                             // here, and the check after the loop also matches it.
@@ -648,13 +647,13 @@ namespace BririLin.Service
                             {
                                 test.TestType = "PCA";
                                 //Calulation of new Instantaneous Flow Rate
-                                Data1.InstFlow = CalculateInsFlowRate(intCount, 0);
-                                if (Data1.InstFlow <= 0)
+                                dataStep.InstFlow = CalculateInsFlowRate(intCount, 0);
+                                if (dataStep.InstFlow <= 0)
                                 {
                                     // A non-positive result takes the previous step's value.
-                                    // RecordData[intCount - 2] is that step because Data1 is only
+                                    // RecordData[intCount - 2] is that step because dataStep is only
                                     // added further down.
-                                    Data1.InstFlow = test.RecordData[intCount - 2].InstFlow;
+                                    dataStep.InstFlow = test.RecordData[intCount - 2].InstFlow;
                                 }
 
                             }
@@ -664,13 +663,13 @@ namespace BririLin.Service
                             // gets a BubblePoint.
                             if (bubbleflag)
                             {
-                                Data1.BubblePoint = Data1.InstFlow;
+                                dataStep.BubblePoint = dataStep.InstFlow;
 
                             }
                         }
 
                         //BolusStep=Resume Bolus ,R1
-                        if (Data1.Flag == "R")
+                        if (dataStep.Flag == "R")
                         {
 
                             // PCABolusStep is a single object that each "R" step updates.
@@ -679,7 +678,7 @@ namespace BririLin.Service
                             PCABolusStep.BolusStepPressure = Convert.ToDouble(strIndexdata[3 + strIndex], CultureInfo.InvariantCulture);
                         }
                         //BolusStep=End Bolus,T1
-                        if (Data1.Flag == "T")
+                        if (dataStep.Flag == "T")
                         {
 
                             PCABolusFinalStep.BolusStepTime = Convert.ToDouble(strIndexdata[1 + strIndex], CultureInfo.InvariantCulture);
@@ -690,7 +689,7 @@ namespace BririLin.Service
 
                         // RecordData[intCount - 2] is the previous step, and the Count check keeps
                         // the first step from indexing it.
-                        if (test.RecordData.Count > 0 && test.RecordData[intCount - 2].Flag == "r" && Data1.Flag == "R")
+                        if (test.RecordData.Count > 0 && test.RecordData[intCount - 2].Flag == "r" && dataStep.Flag == "R")
                         {
                             // PCAStopStep then refers to the same object as PCABolusStep, so later
                             // "R" steps also move the bolus start.
@@ -713,18 +712,18 @@ namespace BririLin.Service
                         }
 
 
-                        Data1.Time = Convert.ToDouble(strIndexdata[1 + strIndex], CultureInfo.InvariantCulture);
-                        Data1.Time = Data1.Time / 1000.00;
+                        dataStep.Time = Convert.ToDouble(strIndexdata[1 + strIndex], CultureInfo.InvariantCulture);
+                        dataStep.Time = dataStep.Time / 1000.00;
                         // Time is reused as minutes for display, so 90000 ms becomes 1.5.
                         // TotalTime and PeakTime keep using hours from addTime.
-                        Data1.Time = Data1.Time * 0.0166666666667;
+                        dataStep.Time = dataStep.Time * 0.0166666666667;
 
                         if (bubbleflag)
                         {
-                            Data1.BubbleTime = Convert.ToDouble(strIndexdata[1 + strIndex], CultureInfo.InvariantCulture);
+                            dataStep.BubbleTime = Convert.ToDouble(strIndexdata[1 + strIndex], CultureInfo.InvariantCulture);
                             // With bubbleflag still set, this ends up holding the time of the last
                             // step as hh:mm:ss. For example, 95000 ms gives "00:01:35".
-                            test.LocalFileName = TimeSpan.FromMilliseconds(Data1.BubbleTime).ToString();
+                            test.LocalFileName = TimeSpan.FromMilliseconds(dataStep.BubbleTime).ToString();
                             test.LocalFileName = test.LocalFileName.Split(new char[] { '.' })[0];
                         }
 
@@ -732,14 +731,14 @@ namespace BririLin.Service
                         // These are overwritten on each step, so after the loop they hold the last
                         // step's time, volume and average flow.
                         test.TotalTime = addTime;
-                        test.TotalVolume = Data1.DeliveredVolume;
-                        test.MeasuredFlowRate = Data1.AvgFlow;
-                        test.RecordData.Add(Data1);
+                        test.TotalVolume = dataStep.DeliveredVolume;
+                        test.MeasuredFlowRate = dataStep.AvgFlow;
+                        test.RecordData.Add(dataStep);
 
                         // Kept for the next step's instantaneous flow.
                         dblprstarttime = addTime;
-                        dblprstartvolume = Data1.DeliveredVolume;
-                        Data1.IsBubbleDetected = bubbleflag;
+                        dblprstartvolume = dataStep.DeliveredVolume;
+                        dataStep.IsBubbleDetected = bubbleflag;
 
                     }
 
@@ -850,8 +849,6 @@ namespace BririLin.Service
                 string[] strHeaderData = null;
                 strRecordData = Regex.Split(strRecord, "D1,");
 
-                char[] ch = { '\n', '\r', ',' };
-                string[] strIndexdata1 = strRecordData[0].Split(ch);
                 // H1 holds the serial number, then the firmware version, comma separated.
                 string realheader = IDA5StringHelper.ParseRecordHeaderValue(strRecordData[0], "H1,", "H2,");
                 strHeaderData = realheader.Split(new Char[] { ',' });
@@ -863,11 +860,10 @@ namespace BririLin.Service
                 // H2 holds the channel, the measuring-module serial and its firmware.
                 realheader = IDA5StringHelper.ParseRecordHeaderValue(strRecordData[0], "H2,", "H3,");
                 ////Channel Number
-                string H2Value = realheader;
-                strHeaderData = H2Value.Split(new Char[] { ',' });
+                strHeaderData = realheader.Split(new Char[] { ',' });
                 test.ChannelNo = strHeaderData[0];
-                test.MeasuringModule.SerialNumber = strHeaderData[1].ToString();
-                test.MeasuringModule.FirmwareVersion = strHeaderData[2].ToString();
+                test.MeasuringModule.SerialNumber = strHeaderData[1];
+                test.MeasuringModule.FirmwareVersion = strHeaderData[2];
 
                 //Report Header1
                 test.ReportHeader1 = IDA5StringHelper.ParseRecordHeaderValue(strRecordData[0], "H3,", "H4,");
@@ -900,8 +896,7 @@ namespace BririLin.Service
                 test.TestType = IDA5StringHelper.ParseRecordHeaderValue(strRecordData[0], "H12,", "H13,");
                 // H18 holds the start date, then the start time.
                 realheader = IDA5StringHelper.ParseRecordHeaderValue(strRecordData[0], "H18,", "H19,");
-                string valStart = realheader;
-                strHeaderData = valStart.Split(new Char[] { ',' });
+                strHeaderData = realheader.Split(new Char[] { ',' });
 
                 //Start Date
                 test.StartDate = strHeaderData[0];
