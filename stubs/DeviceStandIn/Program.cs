@@ -1,5 +1,5 @@
 // STAND-IN: a plain stand-in for the analyser (a device), not the device itself. It answers the
-// commands of 003/src/Constant/Commands.cs on its standard input and output, which
+// commands of Fenmelix.IDA5.Communication/src/Constant/Commands.cs on its standard input and output, which
 // stubs/with-device puts on a pseudo-terminal linked at /dev/ttyUSB0. Its state (records,
 // templates, user note, report head) starts from the files in data/ and is kept while it runs.
 //

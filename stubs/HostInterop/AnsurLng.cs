@@ -1,5 +1,5 @@
 // STAND-IN for the host program's language type library (its interop namespace AnsurLng), which
-// cannot be had here. It declares only the type that folder 007 names.
+// cannot be had here. It declares only the type that AnsurCore names.
 namespace AnsurLng
 {
     /// <summary>

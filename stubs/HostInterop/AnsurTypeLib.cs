@@ -1,6 +1,6 @@
 // STAND-IN for the host program's main type library (its interop namespace AnsurTypeLib), which
-// cannot be had here. It declares only the types that folder 007 names, and only the members that
-// 007 implements explicitly.
+// cannot be had here. It declares only the types that AnsurCore names, and only the members that
+// AnsurCore implements explicitly.
 namespace AnsurTypeLib
 {
     public interface IActivities

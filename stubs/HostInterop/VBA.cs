@@ -1,5 +1,5 @@
 // STAND-IN for the Visual Basic 6 runtime's type library (its interop namespace VBA), which cannot
-// be had here. It declares only the types that folder 007 names.
+// be had here. It declares only the types that AnsurCore names.
 namespace VBA
 {
     /// <summary>
