@@ -197,8 +197,8 @@ namespace BririLin.Windows
 
 					//pass our list as data source
 					ReportDataSource datasource = new ReportDataSource("RecordTestEntity", _printRecordTest);
-					ReportDataSource datasource1 = new ReportDataSource("Fenmelix_IDA5_Entity_RecordTestEntity", _printRecordTest);
-					ReportDataSource datasource2 = new ReportDataSource("Fenmelix_IDA5_Entity_RecordEntity", _printRecordTest);
+					ReportDataSource recordTestDataSource = new ReportDataSource("Fenmelix_IDA5_Entity_RecordTestEntity", _printRecordTest);
+					ReportDataSource recordDataSource = new ReportDataSource("Fenmelix_IDA5_Entity_RecordEntity", _printRecordTest);
 
 					reportViewer.ReportFile = "RecordReport.rdlc";
 
@@ -210,8 +210,8 @@ namespace BririLin.Windows
 					//Always must be called before assignment
 					//add the datasource to the report
 					reportViewer.View.LocalReport.DataSources.Add(datasource);
-					reportViewer.View.LocalReport.DataSources.Add(datasource1);
-					reportViewer.View.LocalReport.DataSources.Add(datasource2);
+					reportViewer.View.LocalReport.DataSources.Add(recordTestDataSource);
+					reportViewer.View.LocalReport.DataSources.Add(recordDataSource);
 					reportViewer.Record = _printRecordTest[0];
 					reportViewer.ShowDialog();
 					reportViewer.Dispose();
@@ -291,7 +291,7 @@ namespace BririLin.Windows
 					throw new FrameworkException("22800::File names can't be blank",
 						"22800::File names can't be blank");
 				}
-				DialogResult selectedresult = DialogResult.No;
+				DialogResult selectedResult = DialogResult.No;
 				string strFileName = this.txtFileName.Text;
 				// The folder path is joined with no separator, so it must end in one. Example:
 				// "D:\Data\" with "Run1" gives "D:\Data\Run1.Record", the extension being the enum
@@ -302,7 +302,7 @@ namespace BririLin.Windows
 													FileExtension.Record.ToString());
 				if (File.Exists(destFileName))
 				{
-					selectedresult = MessageBox.Show(
+					selectedResult = MessageBox.Show(
 					string.Format(MultilingualService.Instance.Translate("22018::Record '{0}' already exist. Would you like to replace the existing Record?"),
 										Path.GetFileNameWithoutExtension(destFileName)),
 										 MultilingualService.Instance.Translate("23206::IDA-5 Mini"),
@@ -327,7 +327,7 @@ namespace BririLin.Windows
 
 				// Yes can only come from the replace prompt, so this block runs only for a name
 				// that already existed.
-				if (selectedresult == DialogResult.Yes)
+				if (selectedResult == DialogResult.Yes)
 				{
 					// Checked again because the file may have been removed while the prompt was
 					// open. In that case the source is moved as in the new-file branch.
@@ -375,23 +375,20 @@ namespace BririLin.Windows
 
 		private void btnCancel_MouseHover(object sender, EventArgs e)
 		{
-			ToolTip show = _toolTip;
 			// Set up the ToolTip text for the Button.
-			show.SetToolTip(this.btnCancel, MultilingualService.Instance.Translate("22739::Cancel and close the Combine Record window"));
+			_toolTip.SetToolTip(this.btnCancel, MultilingualService.Instance.Translate("22739::Cancel and close the Combine Record window"));
 		}
 
 		private void btnSave_MouseHover(object sender, EventArgs e)
 		{
-			ToolTip show = _toolTip;
 			// Set up the ToolTip text for the Button.
-			show.SetToolTip(this.btnSave, MultilingualService.Instance.Translate("22738::Save the combined Record in PC"));
+			_toolTip.SetToolTip(this.btnSave, MultilingualService.Instance.Translate("22738::Save the combined Record in PC"));
 		}
 
 		private void btnPreview_MouseHover(object sender, EventArgs e)
 		{
-			ToolTip show = _toolTip;
 			// Set up the ToolTip text for the Button.
-			show.SetToolTip(this.btnPreview, MultilingualService.Instance.Translate("22737::Preview the combined Record(s)"));
+			_toolTip.SetToolTip(this.btnPreview, MultilingualService.Instance.Translate("22737::Preview the combined Record(s)"));
 		}
 	}
 }

@@ -7,6 +7,7 @@ namespace BririLin.Windows {
     using Fenmelix.Core.Framework.Service;
     using Fenmelix.Core.Framework.Exceptions;
     using Fenmelix.IDA5.Entity;
+    using Fenmelix.IDA5.Framework.Constant;
     using BririLin.Service;
     using System.Globalization;
     using System.IO;
@@ -261,7 +262,9 @@ namespace BririLin.Windows {
                 // Limits in characters: name 30, comment 30, rate 7, volume/pressure 6, hour and
                 // minute 2, tolerance 2. Two digits cap typed hours at 99, matching the largest
                 // hour limit in ValidateValues.
-                SetCharacterLimitForTheControls(30, 30, 7, 6, 2, 2);
+                SetCharacterLimitForTheControls(Constants.MAX_TEMPLATE_NAME_CHARACTER_LENGTH, Constants.MAX_TEMPLATE_COMMENTS_CHARACTER_LENGTH,
+                    Constants.MAX_RATE_CHARACTERS_LENGTH, Constants.MAX_VOLPRES_CHARACTERS_LENGTH,
+                    Constants.MAX_TIME_CHARACTERS_LENGTH, Constants.MAX_TOLERANCE_CHARACTERS_LENGTH);
                 // Binding must come before LoadTestType6, which rebinds step 6 with its own list.
                 // In the other order step 6 would keep the full list with PCA.
                 InitializeFormValues();
@@ -778,7 +781,7 @@ namespace BririLin.Windows {
                         // The file is named after the template name with the
                         // FileExtension.Template extension. Example: folder F and name Pump1 give
                         // F\Pump1 followed by that extension.
-                        string strsubdir = RegistryHelper.GetRegistryValue(Fenmelix.IDA5.Framework.Constant.Constants.RegistryInfo.RegistryParentKey, Fenmelix.IDA5.Framework.Constant.Constants.IDA5ExecutionInfo.TemplateDownloadPath);
+                        string strsubdir = RegistryHelper.GetRegistryValue(Constants.RegistryInfo.RegistryParentKey, Constants.IDA5ExecutionInfo.TemplateDownloadPath);
                         ModifyTemplatePath = string.Format("{0}\\{1}.{2}", strsubdir, templateEntity.Name, FileExtension.Template);
                     }
                     // Defaults to Yes, so a new file and Modify mode save without asking. Only Add
@@ -1559,51 +1562,51 @@ namespace BririLin.Windows {
                     TestType testType = TestType.Flow;
                     switch (stepValueType) {
                         case StepValueType.Rate:
-                            blnIsProper = ValidateRate(strContent, testType, 1500);
+                            blnIsProper = ValidateRate(strContent, testType, Constants.FlowTestRateUpperLimit);
                             if (!blnIsProper) {
-                                strFactor = 1500.ToString();
+                                strFactor = Constants.FlowTestRateUpperLimit.ToString();
                             }
                             // The below-1 check runs after the upper check, so a small value comes
                             // back as "1". Example: rate 2000 returns "1500", 0.5 returns "1", 20
                             // returns "20".
-                            if (Convert.ToDouble(strContent , CultureInfo.InvariantCulture) < 1)
+                            if (Convert.ToDouble(strContent , CultureInfo.InvariantCulture) < Constants.LowerLimt)
                             {
-                                strFactor = 1.ToString();
+                                strFactor = Constants.LowerLimt.ToString();
                             }
-                            strErrorMessage = String.Format("[{0}-{1}]", 1,
-                                                                        1500);
+                            strErrorMessage = String.Format("[{0}-{1}]", Constants.LowerLimt,
+                                                                        Constants.FlowTestRateUpperLimit);
                             break;
                         case StepValueType.VolumePressure:
-                            blnIsProper = ValidateVolumePressure(strContent, testType, 9999);
+                            blnIsProper = ValidateVolumePressure(strContent, testType, Constants.FlowTestVoluPressureUpperLimit);
                             if (!blnIsProper) {
-                                strFactor = 9999.ToString();
+                                strFactor = Constants.FlowTestVoluPressureUpperLimit.ToString();
                             }
-                            if (Convert.ToDouble(strContent , CultureInfo.InvariantCulture) < 1)
+                            if (Convert.ToDouble(strContent , CultureInfo.InvariantCulture) < Constants.LowerLimt)
                             {
-                                strFactor = 1.ToString();
+                                strFactor = Constants.LowerLimt.ToString();
                             }
-                            strErrorMessage = String.Format("[{0}-{1}]", 1, 9999);
+                            strErrorMessage = String.Format("[{0}-{1}]", Constants.LowerLimt, Constants.FlowTestVoluPressureUpperLimit);
                             break;
                         // Hours and minutes have no fallback value. An out-of-range entry leaves
                         // strFactor empty and the field is cleared. Example: flow hours 120 is
                         // cleared and the tip shows "[0-99]".
                         case StepValueType.Hour:
-                            blnIsProper = ValidateHours(strContent, testType, 99);
-                            strErrorMessage = String.Format("[{0}-{1}]", "0".ToString(), 99);
+                            blnIsProper = ValidateHours(strContent, testType, Constants.FlowTestHoursUpperLimt);
+                            strErrorMessage = String.Format("[{0}-{1}]", "0", Constants.FlowTestHoursUpperLimt);
                             break;
                         case StepValueType.Minute:
-                            blnIsProper = ValidateMinutes(strContent, testType, 59);
-                            strErrorMessage = String.Format("[{0}-{1}]", "0".ToString(), 59);
+                            blnIsProper = ValidateMinutes(strContent, testType, Constants.FlowTestMinutesUpperLimit);
+                            strErrorMessage = String.Format("[{0}-{1}]", "0", Constants.FlowTestMinutesUpperLimit);
                             break;
                         case StepValueType.Tolerance:
-                            blnIsProper = ValidateTolerance(strContent, testType, 50);
+                            blnIsProper = ValidateTolerance(strContent, testType, Constants.FlowTestToleranceUpperLimit);
                             if (!blnIsProper) {
-                                strFactor = 50.ToString();
+                                strFactor = Constants.FlowTestToleranceUpperLimit.ToString();
                             }
-                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < 1) {
-                                strFactor = 1.ToString();
+                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < Constants.LowerLimt) {
+                                strFactor = Constants.LowerLimt.ToString();
                             }
-                            strErrorMessage = String.Format("[{0}-{1}]", 1, 50);
+                            strErrorMessage = String.Format("[{0}-{1}]", Constants.LowerLimt, Constants.FlowTestToleranceUpperLimit);
                             break;
                         default:
                             blnIsProper = false;
@@ -1621,14 +1624,14 @@ namespace BririLin.Windows {
                     TestType testType = TestType.Occlusion;
                     switch (stepValueType) {
                         case StepValueType.Rate:
-                            blnIsProper = ValidateRate(strContent, testType, 1500);
+                            blnIsProper = ValidateRate(strContent, testType, Constants.OcclusionTestRateUpperLimit);
                             if (!blnIsProper) {
-                                strFactor = 1500.ToString();
+                                strFactor = Constants.OcclusionTestRateUpperLimit.ToString();
                             }
-                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < 1) {
-                                strFactor = 1.ToString();
+                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < Constants.LowerLimt) {
+                                strFactor = Constants.LowerLimt.ToString();
                             }
-                            strErrorMessage = String.Format("[{0}-{1}]", 1, 1500);
+                            strErrorMessage = String.Format("[{0}-{1}]", Constants.LowerLimt, Constants.OcclusionTestRateUpperLimit);
                             break;
                         case StepValueType.VolumePressure:
                             // The pressure limit depends on the unit chosen in the same row, found
@@ -1640,11 +1643,11 @@ namespace BririLin.Windows {
                             foreach (Control otherControl in StepTestType.Parent.Controls) {
                                 if (otherControl is ComboBox && !otherControl.Name.Contains("Type")) {
                                     if ("MMHG".ToUpper() == otherControl.Text.ToUpper()) {
-                                        intFactor = 2327;
+                                        intFactor = Constants.OcclusionTestVolumePressureMMHGUpperLimit;
                                     } else if ("psi".ToUpper() == otherControl.Text.ToUpper()) {
-                                        intFactor = 45;
+                                        intFactor = Constants.OcclusionTestVOlumePressurePSIUpperLimit;
                                     } else if ("kpa".ToUpper() == otherControl.Text.ToUpper()) {
-                                        intFactor = 310;
+                                        intFactor = Constants.OcclusionTestVolumePressureKPAUpperLimit;
                                     }
                                 }
                             }
@@ -1652,30 +1655,30 @@ namespace BririLin.Windows {
                             if (!blnIsProper) {
                                 strFactor = intFactor.ToString();
                             }
-                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < 1) {
-                                strFactor = 1.ToString();
+                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < Constants.LowerLimt) {
+                                strFactor = Constants.LowerLimt.ToString();
                             }
-                            strErrorMessage = String.Format("[{0}-{1}]", 1, intFactor);
+                            strErrorMessage = String.Format("[{0}-{1}]", Constants.LowerLimt, intFactor);
                             break;
                         case StepValueType.Hour:
                             // Occlusion steps allow at most one hour. Example: 3 is cleared with
                             // the tip "[0-1]".
-                            blnIsProper = ValidateHours(strContent, testType, 1);
-                            strErrorMessage = String.Format("[{0}-{1}]", "0".ToString(), 1);
+                            blnIsProper = ValidateHours(strContent, testType, Constants.OcclusionTestHoursUpperLimit);
+                            strErrorMessage = String.Format("[{0}-{1}]", "0", Constants.OcclusionTestHoursUpperLimit);
                             break;
                         case StepValueType.Minute:
-                            blnIsProper = ValidateMinutes(strContent, testType, 59);
-                            strErrorMessage = String.Format("[{0}-{1}]", "0".ToString(), 59);
+                            blnIsProper = ValidateMinutes(strContent, testType, Constants.OcclusionTestMinutesupperLimit);
+                            strErrorMessage = String.Format("[{0}-{1}]", "0", Constants.OcclusionTestMinutesupperLimit);
                             break;
                         case StepValueType.Tolerance:
-                            blnIsProper = ValidateTolerance(strContent, testType, 50);
+                            blnIsProper = ValidateTolerance(strContent, testType, Constants.OcclusionTestToleranceUpperLimit);
                             if (!blnIsProper) {
-                                strFactor = 50.ToString();
+                                strFactor = Constants.OcclusionTestToleranceUpperLimit.ToString();
                             }
-                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < 1) {
-                                strFactor = 1.ToString();
+                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < Constants.LowerLimt) {
+                                strFactor = Constants.LowerLimt.ToString();
                             }
-                            strErrorMessage = String.Format("[{0}-{1}]", 1, 50);
+                            strErrorMessage = String.Format("[{0}-{1}]", Constants.LowerLimt, Constants.OcclusionTestToleranceUpperLimit);
                             break;
                         default:
                             blnIsProper = false;
@@ -1693,42 +1696,42 @@ namespace BririLin.Windows {
                         case StepValueType.Rate:
                             // PCA rates are limited to 1-375, lower than the flow and occlusion
                             // limit.
-                            blnIsProper = ValidateRate(strContent, testType, 375);
+                            blnIsProper = ValidateRate(strContent, testType, Constants.PCATestRateUpperLimit);
                             if (!blnIsProper) {
-                                strFactor = 375.ToString();
+                                strFactor = Constants.PCATestRateUpperLimit.ToString();
                             }
-                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < 1) {
-                                strFactor = 1.ToString();
+                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < Constants.LowerLimt) {
+                                strFactor = Constants.LowerLimt.ToString();
                             }
-                            strErrorMessage = String.Format("[{0}-{1}]", 1, 375);
+                            strErrorMessage = String.Format("[{0}-{1}]", Constants.LowerLimt, Constants.PCATestRateUpperLimit);
                             break;
                         case StepValueType.VolumePressure:
-                            blnIsProper = ValidateVolumePressure(strContent, testType, 9999);
+                            blnIsProper = ValidateVolumePressure(strContent, testType, Constants.PCATestVolumePressureUpperLimit);
                             if (!blnIsProper) {
-                                strFactor = 9999.ToString();
+                                strFactor = Constants.PCATestVolumePressureUpperLimit.ToString();
                             }
-                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < 1) {
-                                strFactor = 1.ToString();
+                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < Constants.LowerLimt) {
+                                strFactor = Constants.LowerLimt.ToString();
                             }
-                            strErrorMessage = String.Format("[{0}-{1}]", 1, 9999);
+                            strErrorMessage = String.Format("[{0}-{1}]", Constants.LowerLimt, Constants.PCATestVolumePressureUpperLimit);
                             break;
                         case StepValueType.Hour:
-                            blnIsProper = ValidateHours(strContent, testType, 99);
-                            strErrorMessage = String.Format("[{0}-{1}]", "0".ToString(), 99);
+                            blnIsProper = ValidateHours(strContent, testType, Constants.PCATestHoursUpperLimit);
+                            strErrorMessage = String.Format("[{0}-{1}]", "0", Constants.PCATestHoursUpperLimit);
                             break;
                         case StepValueType.Minute:
-                            blnIsProper = ValidateMinutes(strContent, testType, 59);
-                            strErrorMessage = String.Format("[{0}-{1}]", "0".ToString(), 59);
+                            blnIsProper = ValidateMinutes(strContent, testType, Constants.PCATestMinutesUpperLimit);
+                            strErrorMessage = String.Format("[{0}-{1}]", "0", Constants.PCATestMinutesUpperLimit);
                             break;
                         case StepValueType.Tolerance:
-                            blnIsProper = ValidateTolerance(strContent, testType, 50);
+                            blnIsProper = ValidateTolerance(strContent, testType, Constants.PCATestToleranceUpperLimit);
                             if (!blnIsProper) {
-                                strFactor = 50.ToString();
+                                strFactor = Constants.PCATestToleranceUpperLimit.ToString();
                             }
-                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < 1) {
-                                strFactor = 1.ToString();
+                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < Constants.LowerLimt) {
+                                strFactor = Constants.LowerLimt.ToString();
                             }
-                            strErrorMessage = String.Format("[{0}-{1}]", 1, 50);
+                            strErrorMessage = String.Format("[{0}-{1}]", Constants.LowerLimt, Constants.PCATestToleranceUpperLimit);
                             break;
                         default:
                             blnIsProper = false;
@@ -1747,14 +1750,14 @@ namespace BririLin.Windows {
                     TestType testType = TestType.Bolus;
                     switch (stepValueType) {
                         case StepValueType.VolumePressure:
-                            blnIsProper = ValidateVolumePressure(strContent, testType, 9999);
+                            blnIsProper = ValidateVolumePressure(strContent, testType, Constants.BolusTestVolumePressureUpperLimit);
                             if (!blnIsProper) {
-                                strFactor = 9999.ToString();
+                                strFactor = Constants.BolusTestVolumePressureUpperLimit.ToString();
                             }
-                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < 1) {
-                                strFactor = 1.ToString();
+                            if (Convert.ToDouble(strContent, CultureInfo.InvariantCulture) < Constants.LowerLimt) {
+                                strFactor = Constants.LowerLimt.ToString();
                             }
-                            strErrorMessage = String.Format("[{0}-{1}]", 1, 9999);
+                            strErrorMessage = String.Format("[{0}-{1}]", Constants.LowerLimt, Constants.BolusTestVolumePressureUpperLimit);
                             break;
                         default:
                             blnIsProper = false;
@@ -1788,21 +1791,21 @@ namespace BririLin.Windows {
             // True when the value lies in [1, ValidatingFactor] for any of the four test types,
             // with both bounds included: 1500 passes for flow and 1500.01 does not. Other types
             // return false. Text that does not parse throws, and ValidateValues catches it.
-            double strContent = Convert.ToDouble(strValue, CultureInfo.InvariantCulture);
+            double dblValue = Convert.ToDouble(strValue, CultureInfo.InvariantCulture);
             if (testType == TestType.Flow) {
-                if (ValidatingFactor >= strContent && strContent >= 1) {
+                if (ValidatingFactor >= dblValue && dblValue >= Constants.LowerLimt) {
                     return true;
                 }
             } else if (testType == TestType.Occlusion) {
-                if (ValidatingFactor >= strContent && strContent >= 1) {
+                if (ValidatingFactor >= dblValue && dblValue >= Constants.LowerLimt) {
                     return true;
                 }
             } else if (testType == TestType.PCA) {
-                if (ValidatingFactor >= strContent && strContent >= 1) {
+                if (ValidatingFactor >= dblValue && dblValue >= Constants.LowerLimt) {
                     return true;
                 }
             } else if (testType == TestType.Bolus) {
-                if (ValidatingFactor >= strContent && strContent >= 1) {
+                if (ValidatingFactor >= dblValue && dblValue >= Constants.LowerLimt) {
                     return true;
                 }
             }
@@ -1818,21 +1821,21 @@ namespace BririLin.Windows {
         private bool ValidateVolumePressure(string strValue, TestType testType, double ValidatingFactor) {
             // Same range rule as ValidateRate: the value must lie in [1, ValidatingFactor]. With a
             // factor of 0 nothing passes.
-            double strContent = Convert.ToDouble(strValue, CultureInfo.InvariantCulture);
+            double dblValue = Convert.ToDouble(strValue, CultureInfo.InvariantCulture);
             if (testType == TestType.Flow) {
-                if (ValidatingFactor >= strContent && strContent >= 1) {
+                if (ValidatingFactor >= dblValue && dblValue >= Constants.LowerLimt) {
                     return true;
                 }
             } else if (testType == TestType.Occlusion) {
-                if (ValidatingFactor >= strContent && strContent >= 1) {
+                if (ValidatingFactor >= dblValue && dblValue >= Constants.LowerLimt) {
                     return true;
                 }
             } else if (testType == TestType.PCA) {
-                if (ValidatingFactor >= strContent && strContent >= 1) {
+                if (ValidatingFactor >= dblValue && dblValue >= Constants.LowerLimt) {
                     return true;
                 }
             } else if (testType == TestType.Bolus) {
-                if (ValidatingFactor >= strContent && strContent >= 1) {
+                if (ValidatingFactor >= dblValue && dblValue >= Constants.LowerLimt) {
                     return true;
                 }
             }
@@ -1903,21 +1906,21 @@ namespace BririLin.Windows {
         /// <returns></returns>
         private bool ValidateTolerance(string strValue, TestType testType, double ValidatingFactor) {
             // The value must lie in [1, ValidatingFactor] with both bounds included.
-            double strContent = Convert.ToDouble(strValue, CultureInfo.InvariantCulture);
+            double dblValue = Convert.ToDouble(strValue, CultureInfo.InvariantCulture);
             if (testType == TestType.Flow) {
-                if (ValidatingFactor >= strContent && strContent >= 1) {
+                if (ValidatingFactor >= dblValue && dblValue >= Constants.LowerLimt) {
                     return true;
                 }
             } else if (testType == TestType.Occlusion) {
-                if (ValidatingFactor >= strContent && strContent >= 1) {
+                if (ValidatingFactor >= dblValue && dblValue >= Constants.LowerLimt) {
                     return true;
                 }
             } else if (testType == TestType.PCA) {
-                if (ValidatingFactor >= strContent && strContent >= 1) {
+                if (ValidatingFactor >= dblValue && dblValue >= Constants.LowerLimt) {
                     return true;
                 }
             } else if (testType == TestType.Bolus) {
-                if (ValidatingFactor >= strContent && strContent >= 1) {
+                if (ValidatingFactor >= dblValue && dblValue >= Constants.LowerLimt) {
                     return true;
                 }
             }
@@ -2537,13 +2540,13 @@ namespace BririLin.Windows {
                     dblVP = Convert.ToDouble(txtVolumePressure1.Text, CultureInfo.InvariantCulture);
                     // Example: 100 mmHg gives 1.93367747, shown as 1.93 psi. Math.Round without a
                     // mode rounds midpoints to even.
-                    dblVP = dblVP * 0.0193367747;
+                    dblVP = dblVP * Constants.mmHgTopsi;
                     txtVolumePressure1.Text = Math.Round(dblVP, 2).ToString();
                 }
                 if (PreviousSelectedUnit1 == "mmHg" && cboUnit1.SelectedValue.ToString() == "kPa") {
                     dblVP = Convert.ToDouble(txtVolumePressure1.Text, CultureInfo.InvariantCulture);
                     // Example: 100 mmHg divided by 7.5 gives 13.33 kPa.
-                    dblVP = dblVP / 7.5;
+                    dblVP = dblVP / Constants.mmHgTokPa;
                     txtVolumePressure1.Text = Math.Round(dblVP, 2).ToString();
                 }
 
@@ -2553,13 +2556,13 @@ namespace BririLin.Windows {
                     // Results in mmHg are cut to a whole number. Example: 2 psi gives 103.4, shown
                     // as 103. Conversions do not round-trip exactly: 100 mmHg becomes 1.93 psi,
                     // and 1.93 times 51.7 is 99.781, which comes back as 99 mmHg.
-                    dblVP = dblVP * 51.7;
+                    dblVP = dblVP * Constants.psiTommHg;
                     txtVolumePressure1.Text = Math.Floor(dblVP).ToString();
                 }
                 if (PreviousSelectedUnit1 == "psi" && cboUnit1.SelectedValue.ToString() == "kPa") {
                     dblVP = Convert.ToDouble(txtVolumePressure1.Text, CultureInfo.InvariantCulture);
                     // Example: 2 psi gives 13.79 kPa.
-                    dblVP = dblVP * 6.894757293168361;
+                    dblVP = dblVP * Constants.psiTokPa;
                     txtVolumePressure1.Text = Math.Round(dblVP, 2).ToString();
                 }
 
@@ -2567,13 +2570,13 @@ namespace BririLin.Windows {
                 if (PreviousSelectedUnit1 == "kPa" && cboUnit1.SelectedValue.ToString() == "mmHg") {
                     dblVP = Convert.ToDouble(txtVolumePressure1.Text, CultureInfo.InvariantCulture);
                     // Example: 10 kPa gives 75.006, shown as 75 mmHg.
-                    dblVP = dblVP * 7.50061683;
+                    dblVP = dblVP * Constants.kPaTommHg;
                     txtVolumePressure1.Text = Math.Floor(dblVP).ToString();
                 }
                 if (PreviousSelectedUnit1 == "kPa" && cboUnit1.SelectedValue.ToString() == "psi") {
                     dblVP = Convert.ToDouble(txtVolumePressure1.Text, CultureInfo.InvariantCulture);
                     // Example: 10 kPa gives 1.45 psi.
-                    dblVP = dblVP * 0.14503773773020923;
+                    dblVP = dblVP * Constants.kPaTopsi;
                     txtVolumePressure1.Text = Math.Round(dblVP, 2).ToString();
                 }
 
@@ -2601,36 +2604,36 @@ namespace BririLin.Windows {
                 //mmHg
                 if (PreviousSelectedUnit2 == "mmHg" && cboUnit2.SelectedValue.ToString() == "psi") {
                     dblVP = Convert.ToDouble(txtVolumePressure2.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 0.0193367747;
+                    dblVP = dblVP * Constants.mmHgTopsi;
                     txtVolumePressure2.Text = Math.Round(dblVP, 2).ToString();
                 }
                 if (PreviousSelectedUnit2 == "mmHg" && cboUnit2.SelectedValue.ToString() == "kPa") {
                     dblVP = Convert.ToDouble(txtVolumePressure2.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP / 7.5;
+                    dblVP = dblVP / Constants.mmHgTokPa;
                     txtVolumePressure2.Text = Math.Round(dblVP, 2).ToString();
                 }
 
                 //psi
                 if (PreviousSelectedUnit2 == "psi" && cboUnit2.SelectedValue.ToString() == "mmHg") {
                     dblVP = Convert.ToDouble(txtVolumePressure2.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 51.7;
+                    dblVP = dblVP * Constants.psiTommHg;
                     txtVolumePressure2.Text = Math.Truncate(dblVP).ToString();
                 }
                 if (PreviousSelectedUnit2 == "psi" && cboUnit2.SelectedValue.ToString() == "kPa") {
                     dblVP = Convert.ToDouble(txtVolumePressure2.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 6.894757293168361;
+                    dblVP = dblVP * Constants.psiTokPa;
                     txtVolumePressure2.Text = Math.Round(dblVP, 2).ToString();
                 }
 
                 //kPa
                 if (PreviousSelectedUnit2 == "kPa" && cboUnit2.SelectedValue.ToString() == "mmHg") {
                     dblVP = Convert.ToDouble(txtVolumePressure2.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 7.50061683;
+                    dblVP = dblVP * Constants.kPaTommHg;
                     txtVolumePressure2.Text = Math.Truncate(dblVP).ToString();
                 }
                 if (PreviousSelectedUnit2 == "kPa" && cboUnit2.SelectedValue.ToString() == "psi") {
                     dblVP = Convert.ToDouble(txtVolumePressure2.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 0.14503773773020923;
+                    dblVP = dblVP * Constants.kPaTopsi;
                     txtVolumePressure2.Text = Math.Round(dblVP, 2).ToString();
                 }
 
@@ -2657,36 +2660,36 @@ namespace BririLin.Windows {
                 //mmHg
                 if (PreviousSelectedUnit3 == "mmHg" && cboUnit3.SelectedValue.ToString() == "psi") {
                     dblVP = Convert.ToDouble(txtVolumePressure3.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 0.0193367747;
+                    dblVP = dblVP * Constants.mmHgTopsi;
                     txtVolumePressure3.Text = Math.Round(dblVP, 2).ToString();
                 }
                 if (PreviousSelectedUnit3 == "mmHg" && cboUnit3.SelectedValue.ToString() == "kPa") {
                     dblVP = Convert.ToDouble(txtVolumePressure3.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP / 7.5;
+                    dblVP = dblVP / Constants.mmHgTokPa;
                     txtVolumePressure3.Text = Math.Round(dblVP, 2).ToString();
                 }
 
                 //psi
                 if (PreviousSelectedUnit3 == "psi" && cboUnit3.SelectedValue.ToString() == "mmHg") {
                     dblVP = Convert.ToDouble(txtVolumePressure3.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 51.7;
+                    dblVP = dblVP * Constants.psiTommHg;
                     txtVolumePressure3.Text = Math.Truncate(dblVP).ToString();
                 }
                 if (PreviousSelectedUnit3 == "psi" && cboUnit3.SelectedValue.ToString() == "kPa") {
                     dblVP = Convert.ToDouble(txtVolumePressure3.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 6.894757293168361;
+                    dblVP = dblVP * Constants.psiTokPa;
                     txtVolumePressure3.Text = Math.Round(dblVP, 2).ToString();
                 }
 
                 //kPa
                 if (PreviousSelectedUnit3 == "kPa" && cboUnit3.SelectedValue.ToString() == "mmHg") {
                     dblVP = Convert.ToDouble(txtVolumePressure3.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 7.50061683;
+                    dblVP = dblVP * Constants.kPaTommHg;
                     txtVolumePressure3.Text = Math.Truncate(dblVP).ToString();
                 }
                 if (PreviousSelectedUnit3 == "kPa" && cboUnit3.SelectedValue.ToString() == "psi") {
                     dblVP = Convert.ToDouble(txtVolumePressure3.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 0.14503773773020923;
+                    dblVP = dblVP * Constants.kPaTopsi;
                     txtVolumePressure3.Text = Math.Round(dblVP, 2).ToString();
                 }
 
@@ -2713,36 +2716,36 @@ namespace BririLin.Windows {
                 //mmHg
                 if (PreviousSelectedUnit4 == "mmHg" && cboUnit4.SelectedValue.ToString() == "psi") {
                     dblVP = Convert.ToDouble(txtVolumePressure4.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 0.0193367747;
+                    dblVP = dblVP * Constants.mmHgTopsi;
                     txtVolumePressure4.Text = Math.Round(dblVP, 2).ToString();
                 }
                 if (PreviousSelectedUnit4 == "mmHg" && cboUnit4.SelectedValue.ToString() == "kPa") {
                     dblVP = Convert.ToDouble(txtVolumePressure4.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP / 7.5;
+                    dblVP = dblVP / Constants.mmHgTokPa;
                     txtVolumePressure4.Text = Math.Round(dblVP, 2).ToString();
                 }
 
                 //psi
                 if (PreviousSelectedUnit4 == "psi" && cboUnit4.SelectedValue.ToString() == "mmHg") {
                     dblVP = Convert.ToDouble(txtVolumePressure4.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 51.7;
+                    dblVP = dblVP * Constants.psiTommHg;
                     txtVolumePressure4.Text = Math.Truncate(dblVP).ToString();
                 }
                 if (PreviousSelectedUnit4 == "psi" && cboUnit4.SelectedValue.ToString() == "kPa") {
                     dblVP = Convert.ToDouble(txtVolumePressure4.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 6.894757293168361;
+                    dblVP = dblVP * Constants.psiTokPa;
                     txtVolumePressure4.Text = Math.Round(dblVP, 2).ToString();
                 }
 
                 //kPa
                 if (PreviousSelectedUnit4 == "kPa" && cboUnit4.SelectedValue.ToString() == "mmHg") {
                     dblVP = Convert.ToDouble(txtVolumePressure4.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 7.50061683;
+                    dblVP = dblVP * Constants.kPaTommHg;
                     txtVolumePressure4.Text = Math.Truncate(dblVP).ToString();
                 }
                 if (PreviousSelectedUnit4 == "kPa" && cboUnit4.SelectedValue.ToString() == "psi") {
                     dblVP = Convert.ToDouble(txtVolumePressure4.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 0.14503773773020923;
+                    dblVP = dblVP * Constants.kPaTopsi;
                     txtVolumePressure4.Text = Math.Round(dblVP, 2).ToString();
                 }
 
@@ -2769,36 +2772,36 @@ namespace BririLin.Windows {
                 //mmHg
                 if (PreviousSelectedUnit5 == "mmHg" && cboUnit5.SelectedValue.ToString() == "psi") {
                     dblVP = Convert.ToDouble(txtVolumePressure5.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 0.0193367747;
+                    dblVP = dblVP * Constants.mmHgTopsi;
                     txtVolumePressure5.Text = Math.Round(dblVP, 2).ToString();
                 }
                 if (PreviousSelectedUnit5 == "mmHg" && cboUnit5.SelectedValue.ToString() == "kPa") {
                     dblVP = Convert.ToDouble(txtVolumePressure5.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP / 7.5;
+                    dblVP = dblVP / Constants.mmHgTokPa;
                     txtVolumePressure5.Text = Math.Round(dblVP, 2).ToString();
                 }
 
                 //psi
                 if (PreviousSelectedUnit5 == "psi" && cboUnit5.SelectedValue.ToString() == "mmHg") {
                     dblVP = Convert.ToDouble(txtVolumePressure5.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 51.7;
+                    dblVP = dblVP * Constants.psiTommHg;
                     txtVolumePressure5.Text = Math.Truncate(dblVP).ToString();
                 }
                 if (PreviousSelectedUnit5 == "psi" && cboUnit5.SelectedValue.ToString() == "kPa") {
                     dblVP = Convert.ToDouble(txtVolumePressure5.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 6.894757293168361;
+                    dblVP = dblVP * Constants.psiTokPa;
                     txtVolumePressure5.Text = Math.Round(dblVP, 2).ToString();
                 }
 
                 //kPa
                 if (PreviousSelectedUnit5 == "kPa" && cboUnit5.SelectedValue.ToString() == "mmHg") {
                     dblVP = Convert.ToDouble(txtVolumePressure5.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 7.50061683;
+                    dblVP = dblVP * Constants.kPaTommHg;
                     txtVolumePressure5.Text = Math.Truncate(dblVP).ToString();
                 }
                 if (PreviousSelectedUnit5 == "kPa" && cboUnit5.SelectedValue.ToString() == "psi") {
                     dblVP = Convert.ToDouble(txtVolumePressure5.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 0.14503773773020923;
+                    dblVP = dblVP * Constants.kPaTopsi;
                     txtVolumePressure5.Text = Math.Round(dblVP, 2).ToString();
                 }
 
@@ -2825,36 +2828,36 @@ namespace BririLin.Windows {
                 //mmHg
                 if (PreviousSelectedUnit6 == "mmHg" && cboUnit6.SelectedValue.ToString() == "psi") {
                     dblVP = Convert.ToDouble(txtVolumePressure6.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 0.0193367747;
+                    dblVP = dblVP * Constants.mmHgTopsi;
                     txtVolumePressure6.Text = Math.Round(dblVP, 2).ToString();
                 }
                 if (PreviousSelectedUnit6 == "mmHg" && cboUnit6.SelectedValue.ToString() == "kPa") {
                     dblVP = Convert.ToDouble(txtVolumePressure6.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP / 7.5;
+                    dblVP = dblVP / Constants.mmHgTokPa;
                     txtVolumePressure6.Text = Math.Round(dblVP, 2).ToString();
                 }
 
                 //psi
                 if (PreviousSelectedUnit6 == "psi" && cboUnit6.SelectedValue.ToString() == "mmHg") {
                     dblVP = Convert.ToDouble(txtVolumePressure6.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 51.7;
+                    dblVP = dblVP * Constants.psiTommHg;
                     txtVolumePressure6.Text = Math.Truncate(dblVP).ToString();
                 }
                 if (PreviousSelectedUnit6 == "psi" && cboUnit6.SelectedValue.ToString() == "kPa") {
                     dblVP = Convert.ToDouble(txtVolumePressure6.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 6.894757293168361;
+                    dblVP = dblVP * Constants.psiTokPa;
                     txtVolumePressure6.Text = Math.Round(dblVP, 2).ToString();
                 }
 
                 //kPa
                 if (PreviousSelectedUnit6 == "kPa" && cboUnit6.SelectedValue.ToString() == "mmHg") {
                     dblVP = Convert.ToDouble(txtVolumePressure6.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 7.50061683;
+                    dblVP = dblVP * Constants.kPaTommHg;
                     txtVolumePressure6.Text = Math.Truncate(dblVP).ToString();
                 }
                 if (PreviousSelectedUnit6 == "kPa" && cboUnit6.SelectedValue.ToString() == "psi") {
                     dblVP = Convert.ToDouble(txtVolumePressure6.Text, CultureInfo.InvariantCulture);
-                    dblVP = dblVP * 0.14503773773020923;
+                    dblVP = dblVP * Constants.kPaTopsi;
                     txtVolumePressure6.Text = Math.Round(dblVP, 2).ToString();
                 }
 
@@ -3023,8 +3026,7 @@ namespace BririLin.Windows {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void btnCancel_MouseHover(object sender, EventArgs e) {
-            ToolTip toolTip = _toolTip;
-            toolTip.SetToolTip(this.btnCancel, MultilingualService.Instance.Translate("22734::Cancel the Template creating and close the window"));
+            _toolTip.SetToolTip(this.btnCancel, MultilingualService.Instance.Translate("22734::Cancel the Template creating and close the window"));
         }
         /// <summary>
         /// This method is used to show the tooltip in btnSave mouse hover
@@ -3032,8 +3034,7 @@ namespace BririLin.Windows {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void btnSave_MouseHover(object sender, EventArgs e) {
-            ToolTip toolTip = _toolTip;
-            toolTip.SetToolTip(this.btnSave, MultilingualService.Instance.Translate("22731::Save the Template in PC"));
+            _toolTip.SetToolTip(this.btnSave, MultilingualService.Instance.Translate("22731::Save the Template in PC"));
         }
         /// <summary>
         /// This method is used to show the tooltip in btnSaveAndSend mouse hover
@@ -3041,8 +3042,7 @@ namespace BririLin.Windows {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void btnSaveAndSend_MouseHover(object sender, EventArgs e) {
-            ToolTip toolTip = _toolTip;
-            toolTip.SetToolTip(this.btnSaveAndSend, MultilingualService.Instance.Translate("22732::Save and send the Template to IDA-5 device"));
+            _toolTip.SetToolTip(this.btnSaveAndSend, MultilingualService.Instance.Translate("22732::Save and send the Template to IDA-5 device"));
         }
         /// <summary>
         /// This method is used to show the tooltip in btnResetAll mouse hover
@@ -3051,8 +3051,7 @@ namespace BririLin.Windows {
         /// <param name="e"></param>
 
         private void btnResetAll_MouseHover(object sender, EventArgs e) {
-            ToolTip toolTip = _toolTip;
-            toolTip.SetToolTip(this.btnResetAll, MultilingualService.Instance.Translate("22733::Reset all the Template details"));
+            _toolTip.SetToolTip(this.btnResetAll, MultilingualService.Instance.Translate("22733::Reset all the Template details"));
         }
 
         #endregion

@@ -288,7 +288,7 @@ namespace BririLin.Windows
             }
 
             string duplicateRecords = string.Empty;
-            bool flag = false;
+            bool blnHasDuplicates = false;
             int k = 0;
             //Duplication 
             for (int i = 0; i < RecordNamesList.Count; i++)
@@ -304,20 +304,19 @@ namespace BririLin.Windows
                         // example, rows 0 and 1 named "a" and rows 2 and 3 named "b" give k = 2.
                         k = i; //get the row from the grid
                         duplicateRecords += "\"" + RecordNamesList[j].LocalFileName + "\"" + Environment.NewLine;
-                        flag = true;
+                        blnHasDuplicates = true;
                     }
                 }
             }
-            if (flag)
+            if (blnHasDuplicates)
             {
                 //Tool tip notification
-                ToolTip t = _duplicateToolTip;
-                t.IsBalloon = true;
-                t.UseAnimation = true;
-                t.UseFading = true;
+                _duplicateToolTip.IsBalloon = true;
+                _duplicateToolTip.UseAnimation = true;
+                _duplicateToolTip.UseFading = true;
                 // The duplicate list is shown only as a balloon tooltip on the Get button, so it
                 // appears when the pointer hovers there.
-                t.SetToolTip(btnGetFile, duplicateRecords + MultilingualService.Instance.Translate(" 22930::file(s) already exists in the list, Please use unique file name(s)."));
+                _duplicateToolTip.SetToolTip(btnGetFile, duplicateRecords + MultilingualService.Instance.Translate(" 22930::file(s) already exists in the list, Please use unique file name(s)."));
                 grdFileNames[1, k].Selected = true;
                 grdFileNames.CurrentCell = grdFileNames[1, k];
                 // BeginEdit(true) selects the whole cell text, so typing replaces the duplicate
@@ -384,7 +383,7 @@ namespace BririLin.Windows
             
             int k = 0;
             string duplicateTemplates = string.Empty;
-            bool flag = false;
+            bool blnHasDuplicates = false;
             //Duplication 
             for (int i = 0; i < TemplateNameList.Count; i++)
             {
@@ -396,18 +395,17 @@ namespace BririLin.Windows
                     {
                         k = i; //get the row from the grid
                         duplicateTemplates += "\"" + TemplateNameList[j].LocalFileName + "\"" + Environment.NewLine;
-                        flag = true;
+                        blnHasDuplicates = true;
                     }
                 }
             }
-            if (flag)
+            if (blnHasDuplicates)
             {
                 //Tool tip notification
-                ToolTip t = _duplicateToolTip;
-                t.IsBalloon = true;
-                t.UseAnimation = true;
-                t.UseFading = true;
-                t.SetToolTip(btnGetFile, duplicateTemplates + Environment.NewLine + MultilingualService.Instance.Translate(" 22930::file(s) already exists in the list, Please use unique file name(s)."));
+                _duplicateToolTip.IsBalloon = true;
+                _duplicateToolTip.UseAnimation = true;
+                _duplicateToolTip.UseFading = true;
+                _duplicateToolTip.SetToolTip(btnGetFile, duplicateTemplates + Environment.NewLine + MultilingualService.Instance.Translate(" 22930::file(s) already exists in the list, Please use unique file name(s)."));
                 grdFileNames[1, k].Selected = true;
                 grdFileNames.CurrentCell = grdFileNames[1, k];
                 grdFileNames.BeginEdit(true);
@@ -470,14 +468,12 @@ namespace BririLin.Windows
 
         private void btnGetFile_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = _toolTip;
-            t.SetToolTip(btnGetFile, MultilingualService.Instance.Translate("22735::Start getting file(s) from IDA-5 device"));
+            _toolTip.SetToolTip(btnGetFile, MultilingualService.Instance.Translate("22735::Start getting file(s) from IDA-5 device"));
         }
 
         private void btn_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t = _toolTip;
-            t.SetToolTip(btn, MultilingualService.Instance.Translate("22736::Cancel getting data from IDA-5 device and close the window"));
+            _toolTip.SetToolTip(btn, MultilingualService.Instance.Translate("22736::Cancel getting data from IDA-5 device and close the window"));
         }
         #endregion
         #endregion
