@@ -572,8 +572,8 @@ namespace BririLin.Service
 
                         // Milliseconds are converted to hours, so 7,200,000 ms gives 2.0 h. The
                         // flow rates below are volume per hour.
-                        double addTime = dataStep.Time / 1000.00;
-                        addTime = addTime / 3600;
+                        double addTime = dataStep.Time / Constants.MILI_SEC_TO_SEC;
+                        addTime = addTime / Constants.SEC_TO_HOUR;
                         // Once seen, the bubble, air-lock and over-pressure flags stay set for the
                         // rest of the record. The "first" booleans make only the first such step
                         // set the message text.
@@ -607,7 +607,7 @@ namespace BririLin.Service
                         this.dblarrVolume.Add(Convert.ToDouble(strIndexdata[2 + strIndex], CultureInfo.InvariantCulture));
                         // Raw volume is in ten-thousandths, so 125000 becomes 12.5. Over 2 h that
                         // gives an average flow of 6.25 per hour.
-                        dataStep.DeliveredVolume = dataStep.DeliveredVolume / 10000.00;
+                        dataStep.DeliveredVolume = dataStep.DeliveredVolume / Constants.VOLUME_CONVERION;
                         dataStep.Pressure_mmHg = Convert.ToDouble(strIndexdata[3 + strIndex], CultureInfo.InvariantCulture);
                         // Because of <=, the last step that reaches the peak sets PeakTime.
                         // PeakTime is in hours here and is turned back into ms after the loop.
@@ -619,8 +619,8 @@ namespace BririLin.Service
 
                         // 150 mmHg gives 20 kPa and about 2.90 psi. The same factors are applied
                         // to the peak after the loop.
-                        dataStep.Pressure_kPa = dataStep.Pressure_mmHg / 7.5;
-                        dataStep.Pressure_psi = dataStep.Pressure_mmHg * 0.019336774700;
+                        dataStep.Pressure_kPa = dataStep.Pressure_mmHg / Constants.mmHgTokPa;
+                        dataStep.Pressure_psi = dataStep.Pressure_mmHg * Constants.mmHgTopsi;
 
                         // Avg Flow Rate
                         if (addTime == 0 || dataStep.DeliveredVolume == 0)
@@ -702,9 +702,9 @@ namespace BririLin.Service
                             // Duration is in seconds, volume in units, and flow per hour. For
                             // example, a start at 60000 ms with raw 10000 and an end at 96000 ms
                             // with raw 60000 give 36 s, 5.0, and 5.0 / 0.01 h = 500 per hour.
-                            double PCABolus_bolusDuration = (PCABolusFinalStep.BolusStepTime - PCAStopStep.BolusStepTime) / 1000.00;
-                            double PCABolus_bolusVolume = (PCABolusFinalStep.BolusStepVolume - PCAStopStep.BolusStepVolume) / 10000.00;
-                            double PCABolus_bolusFlowRate = PCABolus_bolusVolume / (PCABolus_bolusDuration / 3600.00);
+                            double PCABolus_bolusDuration = (PCABolusFinalStep.BolusStepTime - PCAStopStep.BolusStepTime) / Constants.MILI_SEC_TO_SEC;
+                            double PCABolus_bolusVolume = (PCABolusFinalStep.BolusStepVolume - PCAStopStep.BolusStepVolume) / Constants.VOLUME_CONVERION;
+                            double PCABolus_bolusFlowRate = PCABolus_bolusVolume / (PCABolus_bolusDuration / Constants.SEC_TO_HOUR);
                             // This shares the index counter with the data-step ids, so the next
                             // step's id is one higher for each bolus added.
                             pcaBolusSteps.Add(new PCADualMeasuringEntity(index++, PCABolus_bolusVolume, PCABolus_bolusDuration, PCABolus_bolusFlowRate));
@@ -713,7 +713,7 @@ namespace BririLin.Service
 
 
                         dataStep.Time = Convert.ToDouble(strIndexdata[1 + strIndex], CultureInfo.InvariantCulture);
-                        dataStep.Time = dataStep.Time / 1000.00;
+                        dataStep.Time = dataStep.Time / Constants.MILI_SEC_TO_SEC;
                         // Time is reused as minutes for display, so 90000 ms becomes 1.5.
                         // TotalTime and PeakTime keep using hours from addTime.
                         dataStep.Time = dataStep.Time * 0.0166666666667;
@@ -744,10 +744,10 @@ namespace BririLin.Service
 
                     // Hours are converted back to milliseconds for TimeSpan, so 0.5 h gives
                     // 1,800,000 ms.
-                    test.PeakTime = test.PeakTime * 3600.00 * 1000.00;
-                    test.TotalTime = test.TotalTime * 3600.00 * 1000.00;
-                    test.PSIPeakPressure = test.MMHGPeakPressure * 0.019336774700;
-                    test.KPAPeakPressure = test.MMHGPeakPressure / 7.5;
+                    test.PeakTime = test.PeakTime * Constants.SEC_TO_HOUR * Constants.MILI_SEC_TO_SEC;
+                    test.TotalTime = test.TotalTime * Constants.SEC_TO_HOUR * Constants.MILI_SEC_TO_SEC;
+                    test.PSIPeakPressure = test.MMHGPeakPressure * Constants.mmHgTopsi;
+                    test.KPAPeakPressure = test.MMHGPeakPressure / Constants.mmHgTokPa;
                     // The fraction is dropped and hours run on past 24. For example, 3,725,500 ms
                     // gives "01:02:05".
                     test.FormattedTotalTime = IDA5DataTimeHelper.MilliSecondToFomattedSecond(test.TotalTime.ToString());
@@ -981,15 +981,15 @@ namespace BririLin.Service
                 {
                     //CALCULATE TIME and VOLUME
 
-                    prvulnvolume = this.rawVolumeValue[intCount] / 10000.00;
-                    prvtime = (this.rawTimeValue[intCount] / 1000.00) / 3600.00;
+                    prvulnvolume = this.rawVolumeValue[intCount] / Constants.VOLUME_CONVERION;
+                    prvtime = (this.rawTimeValue[intCount] / Constants.MILI_SEC_TO_SEC) / Constants.SEC_TO_HOUR;
 
                     // The previous sample is taken only from the third sample on, so the first two
                     // flows are always 0.
                     if ((intCount - 1) > 0)
                     {
-                        dblprstartvolume = this.rawVolumeValue[intCount - 1] / 10000.00;
-                        dblprstarttime = (this.rawTimeValue[intCount - 1] / 1000.00) / 3600.00;
+                        dblprstartvolume = this.rawVolumeValue[intCount - 1] / Constants.VOLUME_CONVERION;
+                        dblprstarttime = (this.rawTimeValue[intCount - 1] / Constants.MILI_SEC_TO_SEC) / Constants.SEC_TO_HOUR;
                     }
 
 
@@ -1012,7 +1012,7 @@ namespace BririLin.Service
 
                             if ((intCount - 2) > 0)
                             {
-                                dblprstarttime = (this.rawTimeValue[intCount - 2] / 1000.00) / 3600.00;
+                                dblprstarttime = (this.rawTimeValue[intCount - 2] / Constants.MILI_SEC_TO_SEC) / Constants.SEC_TO_HOUR;
                             }
                         }
 
@@ -1159,7 +1159,7 @@ namespace BririLin.Service
 
             ulnVolume *= 10;
 
-            return (ulnVolume / ulnTime * 3600.0);
+            return (ulnVolume / ulnTime * Constants.SEC_TO_HOUR);
         }
 
 
