@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using Fenmelix.Core.Framework.Communication.Channel;
 using Fenmelix.Core.Framework.Entity;
+using Fenmelix.IDA5.Framework.Constant;
 using Fenmelix.IDA5.Framework.Service;
 using System.Text.RegularExpressions;
 using Fenmelix.Core.Framework.Exceptions;
@@ -102,7 +103,7 @@ namespace Fenmelix.IDA5.Communication.Channel
                 bool endOfLine = false;
                 int retryCount = 0;
                 // Up to four passes are made; a pass only repeats when it throws.
-                while (retryCount <= 3 && (!endOfLine))
+                while (retryCount <= Constants.RETRY_COUNT && (!endOfLine))
                 {
                     try
                     {
@@ -161,7 +162,7 @@ namespace Fenmelix.IDA5.Communication.Channel
                 }
 
                 // After four failed passes the caller gets this error.
-                if (retryCount > 3)
+                if (retryCount > Constants.RETRY_COUNT)
                 {
                     throw new CommunicationException("22811::Communication Error", "22811::Communication Error");
                 }
