@@ -844,8 +844,8 @@ namespace BririLin.Windows {
                         templateStepEntity.Type = cboType1.SelectedValue.ToString();
                         // Parsed with the invariant culture, so the decimal separator must be "."
                         // whatever the Windows locale is.
-                        templateStepEntity.Rate = Convert.ToDouble(txtRate1.Text.ToString(), CultureInfo.InvariantCulture);
-                        templateStepEntity.VolumePressure = Convert.ToDouble(txtVolumePressure1.Text.ToString(), CultureInfo.InvariantCulture);
+                        templateStepEntity.Rate = Convert.ToDouble(txtRate1.Text, CultureInfo.InvariantCulture);
+                        templateStepEntity.VolumePressure = Convert.ToDouble(txtVolumePressure1.Text, CultureInfo.InvariantCulture);
                         templateStepEntity.Unit = cboUnit1.SelectedValue.ToString();
                         // Convert.ToUInt16 throws OverflowException for values outside 0 to 65535.
                         // That is not a FormatException, so it passes the inner handlers and ends
@@ -870,8 +870,8 @@ namespace BririLin.Windows {
                     if (IsStep2Valid()) {
                         TemplateStepEntity templateStepEntity = new TemplateStepEntity(2);
                         templateStepEntity.Type = cboType2.SelectedValue.ToString();
-                        templateStepEntity.Rate = Convert.ToDouble(txtRate2.Text.ToString(), CultureInfo.InvariantCulture);
-                        templateStepEntity.VolumePressure = Convert.ToDouble(txtVolumePressure2.Text.ToString(), CultureInfo.InvariantCulture);
+                        templateStepEntity.Rate = Convert.ToDouble(txtRate2.Text, CultureInfo.InvariantCulture);
+                        templateStepEntity.VolumePressure = Convert.ToDouble(txtVolumePressure2.Text, CultureInfo.InvariantCulture);
                         templateStepEntity.Unit = cboUnit2.SelectedValue.ToString();
                         templateStepEntity.Hour = (UInt32)Convert.ToUInt16(txtHour2.Text);
                         templateStepEntity.Minute = (UInt32)Convert.ToUInt16(txtMinute2.Text);
@@ -891,8 +891,8 @@ namespace BririLin.Windows {
                     if (IsStep3Valid()) {
                         TemplateStepEntity templateStepEntity = new TemplateStepEntity(3);
                         templateStepEntity.Type = cboType3.SelectedValue.ToString();
-                        templateStepEntity.Rate = Convert.ToDouble(txtRate3.Text.ToString(), CultureInfo.InvariantCulture);
-                        templateStepEntity.VolumePressure = Convert.ToDouble(txtVolumePressure3.Text.ToString(), CultureInfo.InvariantCulture);
+                        templateStepEntity.Rate = Convert.ToDouble(txtRate3.Text, CultureInfo.InvariantCulture);
+                        templateStepEntity.VolumePressure = Convert.ToDouble(txtVolumePressure3.Text, CultureInfo.InvariantCulture);
                         templateStepEntity.Unit = cboUnit3.SelectedValue.ToString();
                         templateStepEntity.Hour = (UInt32)Convert.ToUInt16(txtHour3.Text);
                         templateStepEntity.Minute = (UInt32)Convert.ToUInt16(txtMinute3.Text);
@@ -912,8 +912,8 @@ namespace BririLin.Windows {
                     if (IsStep4Valid()) {
                         TemplateStepEntity templateStepEntity = new TemplateStepEntity(4);
                         templateStepEntity.Type = cboType4.SelectedValue.ToString();
-                        templateStepEntity.Rate = Convert.ToDouble(txtRate4.Text.ToString(), CultureInfo.InvariantCulture);
-                        templateStepEntity.VolumePressure = Convert.ToDouble(txtVolumePressure4.Text.ToString(), CultureInfo.InvariantCulture);
+                        templateStepEntity.Rate = Convert.ToDouble(txtRate4.Text, CultureInfo.InvariantCulture);
+                        templateStepEntity.VolumePressure = Convert.ToDouble(txtVolumePressure4.Text, CultureInfo.InvariantCulture);
                         templateStepEntity.Unit = cboUnit4.SelectedValue.ToString();
                         templateStepEntity.Hour = (UInt32)Convert.ToUInt16(txtHour4.Text);
                         templateStepEntity.Minute = (UInt32)Convert.ToUInt16(txtMinute4.Text);
@@ -933,12 +933,12 @@ namespace BririLin.Windows {
                     if (IsStep5Valid()) {
                         TemplateStepEntity templateStepEntity = new TemplateStepEntity(5);
                         templateStepEntity.Type = cboType5.SelectedValue.ToString();
-                        templateStepEntity.Rate = Convert.ToDouble(txtRate5.Text.ToString(), CultureInfo.InvariantCulture);
-                        templateStepEntity.VolumePressure = Convert.ToDouble(txtVolumePressure5.Text.ToString(), CultureInfo.InvariantCulture);
+                        templateStepEntity.Rate = Convert.ToDouble(txtRate5.Text, CultureInfo.InvariantCulture);
+                        templateStepEntity.VolumePressure = Convert.ToDouble(txtVolumePressure5.Text, CultureInfo.InvariantCulture);
                         templateStepEntity.Unit = cboUnit5.SelectedValue.ToString();
                         templateStepEntity.Hour = (UInt32)Convert.ToUInt16(txtHour5.Text);
                         templateStepEntity.Minute = (UInt32)Convert.ToUInt16(txtMinute5.Text);
-                        templateStepEntity.Tolerance = txtTolerance5.Text.ToString();
+                        templateStepEntity.Tolerance = txtTolerance5.Text;
                         intStepCount++;
                         //__PATIENT_MONITOR__-->count the #of steps in the template
                         if (templateStepEntity.Type == "PCA") {
@@ -954,8 +954,8 @@ namespace BririLin.Windows {
                     if (IsStep6Valid()) {
                         TemplateStepEntity templateStepEntity = new TemplateStepEntity(6);
                         templateStepEntity.Type = cboType6.SelectedValue.ToString();
-                        templateStepEntity.Rate = Convert.ToDouble(txtRate6.Text.ToString(), CultureInfo.InvariantCulture);
-                        templateStepEntity.VolumePressure = Convert.ToDouble(txtVolumePressure6.Text.ToString(), CultureInfo.InvariantCulture);
+                        templateStepEntity.Rate = Convert.ToDouble(txtRate6.Text, CultureInfo.InvariantCulture);
+                        templateStepEntity.VolumePressure = Convert.ToDouble(txtVolumePressure6.Text, CultureInfo.InvariantCulture);
                         templateStepEntity.Unit = cboUnit6.SelectedValue.ToString();
                         templateStepEntity.Hour = (UInt32)Convert.ToUInt16(txtHour6.Text);
                         templateStepEntity.Minute = (UInt32)Convert.ToUInt16(txtMinute6.Text);
