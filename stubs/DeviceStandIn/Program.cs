@@ -1,7 +1,8 @@
 // STAND-IN: a plain stand-in for the analyser (a device), not the device itself. It answers the
-// commands of Fenmelix.IDA5.Communication/src/Constant/Commands.cs on its standard input and output, which
-// stubs/with-device puts on a pseudo-terminal linked at /dev/ttyUSB0. Its state (records,
-// templates, user note, report head) starts from the files in data/ and is kept while it runs.
+// commands of Fenmelix.IDA5.Communication/src/Constant/Commands.cs on its standard input and
+// output, which stubs/with-device puts on a pseudo-terminal linked at /dev/ttyUSB0. Its state
+// (records, templates, user note, report head) starts from the files in data/ and is kept while
+// it runs.
 //
 // Reply forms, chosen so that the driver's parsing gives the value the caller means:
 // - [GETPARAMS,0]  -> "[PARAMS,IDA-5,<serial>]" + "[PARAMEND]": IdentifyDevice looks for the model
